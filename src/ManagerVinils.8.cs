@@ -1,4 +1,3 @@
-using Managers;
 using UnityEngine;
 
 public partial class ManagerVinils

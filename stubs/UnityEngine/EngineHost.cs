@@ -137,7 +137,7 @@ namespace UnityEngine
                 sceneObjects.Add(go);
         }
 
-        internal static IEnumerable<GameObject> SceneObjects() { return sceneObjects.ToList(); }
+        public static IEnumerable<GameObject> SceneObjects() { return sceneObjects.ToList(); }
 
         internal static Component AddComponent(GameObject go, Type type)
         {
