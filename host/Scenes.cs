@@ -1,7 +1,8 @@
 // The scenes the game's code loads by name, built as the scene files would have held them: the objects
 // that the scripts find by name or tag, with the components the scripts expect on them. Engine references
 // left unset get blank placeholders from the engine stand-in; references between the game's own
-// components are set here.
+// components are set here. Each part of the game adds its objects in its own Scenes.*.cs file.
+using System.Linq;
 using UnityEngine;
 
 public static partial class Scenes
@@ -27,21 +28,45 @@ public static partial class Scenes
         return go;
     }
 
+    /// <summary>The scene's root object of that name, made if no part has made it yet.</summary>
+    static GameObject Obj(string name)
+    {
+        return EngineHost.SceneObjects().FirstOrDefault(go => go.name == name && go.transform.parent == null) ?? Make(name, null);
+    }
+
     /// <summary>The garage and menu, the first scene.</summary>
     static void LoadMenu()
     {
         Make("ManagerGarage", null, typeof(ManagerGarage));
-        Make("Canvas", null, typeof(Canvas), typeof(CanvasSize));
+        Obj("Canvas").AddComponent<Canvas>();
+        Obj("Canvas").AddComponent<CanvasSize>();
+        GarageCore();
+        ServerJobs();
+        Car();
+        Vinyl();
+        Shop();
+        Settings();
     }
 
     /// <summary>A race on the named map.</summary>
     static void Race(string map)
     {
         Make("ManagerRaceScene", null, typeof(ManagerRaceScene));
+        RaceScene(map);
     }
 
     static void Bowling()
     {
         Make("ManagerRaceScene", null, typeof(ManagerRaceScene));
+        BowlingScene();
     }
+
+    static partial void GarageCore();
+    static partial void ServerJobs();
+    static partial void Car();
+    static partial void Vinyl();
+    static partial void Shop();
+    static partial void Settings();
+    static partial void RaceScene(string map);
+    static partial void BowlingScene();
 }

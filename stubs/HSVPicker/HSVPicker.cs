@@ -19,7 +19,7 @@ public class HSVPicker : MonoBehaviour
 
     static Color FromHsv(float h, float s, float v)
     {
-        h = (h - Mathf.Floor(h)) * 6;
+        h = (h - (float)System.Math.Floor(h)) * 6;
         int sector = (int)h % 6;
         float f = h - (int)h, p = v * (1 - s), q = v * (1 - s * f), t = v * (1 - s * (1 - f));
         switch (sector)
