@@ -11,6 +11,7 @@ namespace UnityEngine
     {
         public float volume { get; set; } = 1;
         public float pitch { get; set; } = 1;
+        public float minDistance { get; set; } = 1;
 
         public void Play() { }
         public void Stop() { }

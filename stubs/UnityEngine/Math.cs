@@ -102,23 +102,13 @@ namespace UnityEngine
         {
             get
             {
-                // Rotation matrix entries of R = Ry * Rx * Rz.
-                float m12 = 2 * (y * z - w * x), m02 = 2 * (x * z + w * y), m22 = 1 - 2 * (x * x + y * y);
-                float m10 = 2 * (x * y + w * z), m11 = 1 - 2 * (x * x + z * z);
-                float m20 = 2 * (x * z - w * y), m00 = 1 - 2 * (y * y + z * z);
-                double ex = Math.Asin(Mathf.Clamp(-m12, -1, 1)), ey, ez;
-                if (Math.Abs(m12) < 0.9999f)
-                {
-                    ey = Math.Atan2(m02, m22);
-                    ez = Math.Atan2(m10, m11);
-                }
-                else
-                {
-                    // Gimbal lock: z is folded into y.
-                    ey = Math.Atan2(-m20, m00);
-                    ez = 0;
-                }
-                return new Vector3(Positive(ex), Positive(ey), Positive(ez));
+                // Unity's MatrixToEuler for R = Ry * Rx * Rz; near +-90 degrees about x, z is folded into y.
+                float m12 = 2 * (y * z - w * x), m00 = 1 - 2 * (y * y + z * z), m01 = 2 * (x * y - w * z);
+                if (m12 <= -0.999f) return new Vector3(90, Positive(Math.Atan2(m01, m00)), 0);
+                if (m12 >= 0.999f) return new Vector3(270, Positive(Math.Atan2(-m01, m00)), 0);
+                return new Vector3(Positive(Math.Asin(-m12)),
+                    Positive(Math.Atan2(2 * (x * z + w * y), 1 - 2 * (x * x + y * y))),
+                    Positive(Math.Atan2(2 * (x * y + w * z), 1 - 2 * (x * x + z * z))));
             }
         }
 

@@ -9,6 +9,8 @@ namespace UnityEngine
 {
     public class Shader : Object
     {
+        Shader() { }
+
         public static Shader Find(string name) { return new Shader { name = name }; }
     }
 
@@ -17,7 +19,7 @@ namespace UnityEngine
         readonly Dictionary<string, Color> colors = new Dictionary<string, Color>();
         readonly Dictionary<string, Texture> textures = new Dictionary<string, Texture>();
 
-        public Material() { }
+        Material() { }
         public Material(Shader shader) { this.shader = shader; }
 
         public Shader shader { get; set; }
@@ -62,7 +64,7 @@ namespace UnityEngine
     {
         readonly int width, height;
 
-        public Texture2D() { }
+        Texture2D() { }
         public Texture2D(int width, int height, TextureFormat format, bool mipChain)
         {
             this.width = width;
