@@ -156,6 +156,8 @@ namespace UnityEngine
 
         public static float Abs(float f) { return Math.Abs(f); }
 
+        public static float Floor(float f) { return (float)Math.Floor(f); }
+
         public static float Clamp(float value, float min, float max)
         {
             if (value < min) value = min;
@@ -169,7 +171,7 @@ namespace UnityEngine
         public static float DeltaAngle(float current, float target)
         {
             float t = target - current;
-            float delta = Clamp(t - (float)Math.Floor(t / 360f) * 360f, 0, 360);
+            float delta = Clamp(t - Floor(t / 360f) * 360f, 0, 360);
             if (delta > 180) delta -= 360;
             return delta;
         }
