@@ -45,6 +45,7 @@ public static partial class Scenes
         Car();
         Vinyl();
         Shop();
+        Races();
         Settings();
     }
 
@@ -66,6 +67,7 @@ public static partial class Scenes
     static partial void Car();
     static partial void Vinyl();
     static partial void Shop();
+    static partial void Races();
     static partial void Settings();
     static partial void RaceScene(string map);
     static partial void BowlingScene();
