@@ -36,6 +36,7 @@ namespace UnityEngine
         static List<Component> building;
         static bool buildingAsset;
         static bool endOfFrame;
+        static bool fixedStep;
         static string pendingScene;
         static AsyncOperation pendingOperation;
 
@@ -515,6 +516,8 @@ namespace UnityEngine
 
         static bool Ready(Routine r)
         {
+            if (fixedStep || r.wait is WaitForFixedUpdate)
+                return fixedStep && r.wait is WaitForFixedUpdate;
             switch (r.wait)
             {
                 case WaitForSeconds _:
@@ -547,7 +550,7 @@ namespace UnityEngine
                 requests.Add(request);
         }
 
-        /// <summary>Runs one frame: Start, Update, due Invokes, coroutines, end of frame, Destroy, scene load.</summary>
+        /// <summary>Runs one frame: Start, WaitForFixedUpdate, Update, due Invokes, coroutines, end of frame, Destroy, scene load.</summary>
         public static void Frame()
         {
             Task[] inFlight;
@@ -559,6 +562,10 @@ namespace UnityEngine
             Task.WaitAll(inFlight.Select(t => t.ContinueWith(_ => { })).ToArray(), TimeSpan.FromSeconds(30));
             Time.Advance(FrameStep);
             RunStarts();
+            // One physics step a frame, after Start and before Update, as Unity orders them.
+            fixedStep = true;
+            ResumeRoutines();
+            fixedStep = false;
             foreach (MonoBehaviour mb in behaviours.ToList())
                 if (mb.started && !mb.destroyed && mb.enabled && mb.gameObject.activeInHierarchy)
                     Send(mb, "Update");

@@ -108,5 +108,6 @@ namespace UnityEngine
 
     public sealed class RectTransform : Transform
     {
+        public Vector2 sizeDelta { get; set; }
     }
 }
