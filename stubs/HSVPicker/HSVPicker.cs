@@ -1,13 +1,15 @@
 // Stand-in for the HSV colour-picker asset (with the game's changes): the picker's colour is computed
 // from the hue slider (pointner) and the saturation/value box (cursorX, cursorY) among its children.
 using System.Collections;
+using System.Linq;
 using UnityEngine;
 
 public class HSVPicker : MonoBehaviour
 {
-    HsvBoxSelector Box { get { return GetComponentInChildren<HsvBoxSelector>(); } }
+    // A hidden picker keeps its colour, so its widgets are read while hidden too.
+    HsvBoxSelector Box { get { return GetComponentsInChildren<HsvBoxSelector>(true).FirstOrDefault(); } }
 
-    HsvSliderPicker Slider { get { return GetComponentInChildren<HsvSliderPicker>(); } }
+    HsvSliderPicker Slider { get { return GetComponentsInChildren<HsvSliderPicker>(true).FirstOrDefault(); } }
 
     public float cursorX { get { return Box != null ? Box.cursorX : 0; } }
 
