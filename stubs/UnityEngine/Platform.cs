@@ -27,6 +27,14 @@ namespace UnityEngine
 
         public static void OpenURL(string url) { EngineHost.Effect("open url: " + url); }
 
+        static int frameRate = -1;
+
+        public static int targetFrameRate
+        {
+            get { return frameRate; }
+            set { frameRate = value; EngineHost.Effect("target frame rate: " + value); }
+        }
+
         // The screen is not drawn: the file holds a blank image of the screen's size.
         public static void CaptureScreenshot(string filename)
         {
