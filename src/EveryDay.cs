@@ -124,47 +124,46 @@ public class EveryDay : MonoBehaviour
                 {
                     Day_14();
                 }
-                // Streak values 15 to 24 all build the Day_14 panel. It carries 14 gold, 3600
-                // money and day 14.
+                // Streak values 15 to 24 each build their own panel, with the day-14 amounts.
                 if (PlayerPrefs.GetInt("Day") == 15)
                 {
-                    Day_14();
+                    Day_15();
                 }
                 if (PlayerPrefs.GetInt("Day") == 16)
                 {
-                    Day_14();
+                    Day_16();
                 }
                 if (PlayerPrefs.GetInt("Day") == 17)
                 {
-                    Day_14();
+                    Day_17();
                 }
                 if (PlayerPrefs.GetInt("Day") == 18)
                 {
-                    Day_14();
+                    Day_18();
                 }
                 if (PlayerPrefs.GetInt("Day") == 19)
                 {
-                    Day_14();
+                    Day_19();
                 }
                 if (PlayerPrefs.GetInt("Day") == 20)
                 {
-                    Day_14();
+                    Day_20();
                 }
                 if (PlayerPrefs.GetInt("Day") == 21)
                 {
-                    Day_14();
+                    Day_21();
                 }
                 if (PlayerPrefs.GetInt("Day") == 22)
                 {
-                    Day_14();
+                    Day_22();
                 }
                 if (PlayerPrefs.GetInt("Day") == 23)
                 {
-                    Day_14();
+                    Day_23();
                 }
                 if (PlayerPrefs.GetInt("Day") == 24)
                 {
-                    Day_14();
+                    Day_24();
                 }
             }
         }
@@ -323,8 +322,7 @@ public class EveryDay : MonoBehaviour
         go.GetComponent<DayMoney>().day = 13;
     }
     /// <summary>
-    /// Day 14 is the highest reward tier: 14 gold and 3600 money. Comprasion also uses this method
-    /// for streak values 15 to 24.
+    /// Day 14 is the highest reward tier: 14 gold and 3600 money.
     /// </summary>
     void Day_14()
     {
@@ -337,7 +335,7 @@ public class EveryDay : MonoBehaviour
     }
     /// <summary>
     /// Day_15 through Day_24 repeat the day-14 amounts, 14 gold and 3600 money, and set only their
-    /// own day number. Comprasion calls none of them.
+    /// own day number.
     /// </summary>
     void Day_15()
     {

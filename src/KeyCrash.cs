@@ -239,9 +239,9 @@ public class KeyCrash : MonoBehaviour {
 			if(going != null)
 			{
 
-				// With TimeX2Pepair set, refill steps drop from 10 to 5 minutes for slots 1 to 3
+				// With x2Repair set, refill steps drop from 10 to 5 minutes for slots 1 to 3
 				// and from 5 to 2 for slots 4 and 5.
-				if (ZPlayerPrefs.GetInt ("TimeX2Pepair") == 1)
+				if (ZPlayerPrefs.GetInt ("x2Repair") == 1)
 				{
 					minute = 5;
 					minuteGold = 2;
