@@ -306,7 +306,11 @@ namespace UnityEngine
             {
                 if (!engineType && !Serialized(f))
                     continue;
-                f.SetValue(copy, Remap(f.GetValue(source), map));
+                object value = f.GetValue(source);
+                // A control's event gets no listeners in the copy: listeners added at run time are not saved.
+                if (engineType && value != null && value.GetType().Assembly == typeof(Object).Assembly && !(value is Object))
+                    value = Activator.CreateInstance(value.GetType(), true);
+                f.SetValue(copy, Remap(value, map));
             }
             if (source is Behaviour b)
                 ((Behaviour)copy).enabled = b.enabled;
