@@ -1,0 +1,209 @@
+using System;
+using System.IO;
+using AppodealAds.Unity.Api;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+public class GarageTests
+{
+    static int Uptime()
+    {
+        return (int)(new AndroidJavaObject("android.os.SystemClock").CallStatic<long>("elapsedRealtime") / 1000);
+    }
+
+    /// <summary>A new run of the program on the same prefs file.</summary>
+    internal static Play Restart()
+    {
+        string prefs = Environment.GetEnvironmentVariable("UNITY_PLAYERPREFS");
+        Play p = new Play();
+        Environment.SetEnvironmentVariable("UNITY_PLAYERPREFS", prefs);
+        return p.Start();
+    }
+
+    [Fact]
+    public void BlackPanelFadesOutAndTheMenuShows()
+    {
+        Play p = new Play().Start();
+        Assert.False(ButtonMenu.StartScene);
+        string printed = p.Run("wait 1.2");
+        Assert.True(ButtonMenu.StartScene);
+        Assert.False(Play.Find<LoadResourceLevel>()._panelBlack.enabled);
+        Assert.Contains("[Canvas/Menu] shown", printed);
+    }
+
+    [Fact]
+    public void FeedbackRatesMailsAndDevelopersPanelCloses()
+    {
+        Play p = new Play().Start();
+        GameObject developers = Play.Find<AutoScroll>().panel;
+        developers.SetActive(true);
+        string printed = p.Run("tap Feedback.RateGame", "tap Feedback.SendMail", "tap AutoScroll.Back");
+        Assert.Contains("> open url: https://play.google.com/store/apps/details?id=com.gamestudio.example", printed);
+        Assert.Contains("> open url: mailto:support@gamestudio.example?subject=Problems&body=Devices_info__devicesModel_", printed);
+        Assert.Contains("__processorCount_" + Environment.ProcessorCount, printed);
+        Assert.Contains("[Canvas/PanelDeveloper] hidden", printed);
+    }
+
+    [Fact]
+    public void PhotoIsSavedAndHandedToTheShareIntent()
+    {
+        Play p = new Play().Start();
+        string printed = p.Run("tap Share.Photo", "wait 0.1");
+        string file = printed.Substring(printed.IndexOf("file://") + 7).Split(',')[0];
+        Assert.True(File.Exists(file));
+        Assert.Contains("setType image/jpeg", printed);
+        Assert.Contains("[Canvas/Share/butPhotoVinil] shown", printed);
+    }
+
+    [Fact]
+    public void StatisticsShowCountsAndShares()
+    {
+        Play p = new Play();
+        PlayerPrefs.SetInt("StatisticAllRace", 12);
+        PlayerPrefs.SetInt("StatisticPositionFirst", 3);
+        PlayerPrefs.SetInt("StatisticPositionSecond", 9);
+        PlayerPrefs.SetInt("StatisticDrift", 450);
+        p.Start();
+        Statistics s = Play.Find<Statistics>();
+        Assert.Equal("12", s.allRace.text);
+        Assert.Equal(0.25f, s.positionImg[0].fillAmount);
+        Assert.Equal("450 rp", s.drift.text);
+        Assert.Contains("[Canvas/Statistics/PanelStatistic] shown", p.Run("tap Statistics.PanelActive"));
+    }
+
+    [Fact]
+    public void LabelsFollowTheStoredLanguage()
+    {
+        Play p = new Play();
+        PlayerPrefs.SetInt("Localization", 1);
+        p.Start();
+        Assert.Equal("Вам нравится игра?", Play.Find<Feedback>().lang[0].text);
+        Assert.Contains("[Canvas/PaintLang/lang[7]] text \"Покраска\"", p.Run("wait 1.1"));
+    }
+
+    [Fact]
+    public void RewardedVideoOpensThePrizeAndStartsTheCooldown()
+    {
+        Appodeal.initialize("YOUR_APPODEAL_APP_KEY", Appodeal.REWARDED_VIDEO);
+        FreeGold.videoTimer = -1200;
+        Play p = new Play().Start();
+        string printed = p.Run("wait 1.1", "tap FreeGold.Video", "tap FreeGold.OpenPanel");
+        Assert.Contains("> ad shown: rewarded video", printed);
+        Assert.Contains("[Canvas/FreeGold/panelRandom] shown", printed);
+        Assert.Contains("[Canvas/FreeGold/panelTime] shown", printed);
+        Assert.True(IconVideoFree.x);
+        Assert.Equal("20", Play.Find<FreeGold>().min.text);
+        FreeGold.PrizeVideo(1);
+        FreeGold.PrizeVideo(3);
+        Assert.Equal(4, ZPlayerPrefs.GetInt("Gold"));
+        Assert.Equal("400", GameObject.Find("Money").GetComponent<Text>().text);
+    }
+
+    [Fact]
+    public void SocialPageGoldIsPaidOnce()
+    {
+        Play p = new Play().Start();
+        string printed = p.Run("tap FreeGold.Vk");
+        Assert.Contains("> open url: https://vk.com/examplegame", printed);
+        Assert.Contains("[Canvas/Gold] text \"2\"", printed);
+        Assert.Contains("[Canvas/FreeGold/buttonVk] hidden", printed);
+        // After a restart the page's button stays hidden, so it cannot pay again.
+        Restart();
+        Assert.False(Play.Find<FreeGold>().buttonVk.activeSelf);
+        Assert.Equal(2, ZPlayerPrefs.GetInt("Gold"));
+    }
+
+    [Fact]
+    public void FirstStartRecordsTheBaselineOnly()
+    {
+        Play p = new Play().Start();
+        string printed = p.Run("wait 1.1");
+        Assert.Equal(1, PlayerPrefs.GetInt("DayStart"));
+        Assert.Equal(DateTime.Now.DayOfYear, ZPlayerPrefs.GetInt("TimeDayAward"));
+        Assert.DoesNotContain("CanvasFreeEveryDay", printed);
+    }
+
+    [Fact]
+    public void NextDayShowsItsOwnPanelOnlyAfterThreeHoursOfUptime()
+    {
+        Play p = new Play();
+        PlayerPrefs.SetInt("DayStart", 2);
+        PlayerPrefs.SetInt("Day", 15);
+        ZPlayerPrefs.SetInt("TimeDayAward", DateTime.Now.DayOfYear - 1);
+        p.Start();
+        string printed = p.Run("wait 1.1");
+        if (Uptime() > 10800)
+            Assert.Contains("[CanvasFreeEveryDay(Clone)/dayT] text \"Day 15\"", printed);
+        else
+            Assert.DoesNotContain("CanvasFreeEveryDay", printed);
+    }
+
+    [Fact]
+    public void TwoMissedDaysRestartTheStreak()
+    {
+        Play p = new Play();
+        PlayerPrefs.SetInt("DayStart", 2);
+        PlayerPrefs.SetInt("Day", 5);
+        ZPlayerPrefs.SetInt("TimeDayAward", DateTime.Now.DayOfYear - 2);
+        p.Start().Run("wait 1.1");
+        Assert.Equal(0, PlayerPrefs.GetInt("Day"));
+        Assert.Equal(0, PlayerPrefs.GetInt("DayStart"));
+    }
+
+    [Fact]
+    public void DayPanelOkPaysAndMovesTheStreak()
+    {
+        Play p = new Play();
+        PlayerPrefs.SetInt("Day", 3);
+        p.Start();
+        DayMoney day = ((GameObject)UnityEngine.Object.Instantiate(Resources.Load("UI/Garage/CanvasFreeEveryDay", typeof(GameObject)))).GetComponent<DayMoney>();
+        day.gold = 3;
+        day.money = 800;
+        day.day = 3;
+        string printed = p.Run("wait 0.1", "tap DayMoney.Ok", "wait 0.4");
+        Assert.Contains("[Canvas/Money] text \"800\"", printed);
+        Assert.Equal(3, ZPlayerPrefs.GetInt("Gold"));
+        Assert.Equal(4, PlayerPrefs.GetInt("Day"));
+        Assert.True(day == null);
+    }
+
+    [Fact]
+    public void RepairBarsRefillForTheSlotsNotInUse()
+    {
+        Play p = new Play();
+        KeyCrash.slotStart = 1;
+        PlayerPrefs.SetInt("CurrentSlot", 1);
+        PlayerPrefs.SetInt("KeyBar_slot_1", 2);
+        PlayerPrefs.SetInt("KeyBar_slot_2", 5);
+        for (int slot = 1; slot <= 5; slot++)
+            PlayerPrefs.SetInt("UptimeRepairSlot_" + slot, Uptime() - 1300);
+        p.Start().Run("wait 0.2");
+        Assert.Equal(2, PlayerPrefs.GetInt("KeyBar_slot_1"));
+        Assert.Equal(7, PlayerPrefs.GetInt("KeyBar_slot_2"));
+        Assert.Equal(4, PlayerPrefs.GetInt("KeyBar_slot_4"));
+        KeyCrash key = Play.Find<KeyCrash>();
+        Assert.Equal(0.2f, key.imgBar.fillAmount, 3);
+        Assert.Equal(Color.red, key.imgBar.color);
+        Assert.True(KeyCrash.CarOkRace());
+        Assert.Contains("> notification in 80 min: Your cars are repaired. Time to race!", p.Run("tap KeyCrash.ButtornQuit", "wait 0.1"));
+        PlayerPrefs.SetInt("KeyBar_slot_1", 0);
+        Assert.False(KeyCrash.CarOkRace());
+    }
+
+    [Fact]
+    public void X2RepairBonusRefillsEveryFiveMinutes()
+    {
+        Play p = new Play();
+        KeyCrash.slotStart = 1;
+        PlayerPrefs.SetInt("CurrentSlot", 1);
+        PlayerPrefs.SetInt("KeyBar_slot_2", 5);
+        ZPlayerPrefs.SetInt("x2Repair", 1);
+        for (int slot = 1; slot <= 5; slot++)
+            PlayerPrefs.SetInt("UptimeRepairSlot_" + slot, Uptime() - 400);
+        p.Start();
+        new GameObject("Car").tag = "Player";
+        p.Run("wait 1");
+        Assert.Equal(6, PlayerPrefs.GetInt("KeyBar_slot_2"));
+    }
+}
