@@ -124,15 +124,20 @@ public class GarageTests
         Assert.DoesNotContain("CanvasFreeEveryDay", printed);
     }
 
-    [Fact]
-    public void NextDayShowsItsOwnPanelOnlyAfterThreeHoursOfUptime()
+    /// <summary>A streak at day, last claimed daysAgo, started and run past EveryDay's check.</summary>
+    static string Claimed(int day, int daysAgo)
     {
         Play p = new Play();
         PlayerPrefs.SetInt("DayStart", 2);
-        PlayerPrefs.SetInt("Day", 15);
-        ZPlayerPrefs.SetInt("TimeDayAward", DateTime.Now.DayOfYear - 1);
-        p.Start();
-        string printed = p.Run("wait 1.1");
+        PlayerPrefs.SetInt("Day", day);
+        ZPlayerPrefs.SetInt("TimeDayAward", DateTime.Now.DayOfYear - daysAgo);
+        return p.Start().Run("wait 1.1");
+    }
+
+    [Fact]
+    public void NextDayShowsItsOwnPanelOnlyAfterThreeHoursOfUptime()
+    {
+        string printed = Claimed(15, 1);
         if (Uptime() > 10800)
             Assert.Contains("[CanvasFreeEveryDay(Clone)/dayT] text \"Day 15\"", printed);
         else
@@ -142,11 +147,7 @@ public class GarageTests
     [Fact]
     public void TwoMissedDaysRestartTheStreak()
     {
-        Play p = new Play();
-        PlayerPrefs.SetInt("DayStart", 2);
-        PlayerPrefs.SetInt("Day", 5);
-        ZPlayerPrefs.SetInt("TimeDayAward", DateTime.Now.DayOfYear - 2);
-        p.Start().Run("wait 1.1");
+        Claimed(5, 2);
         Assert.Equal(0, PlayerPrefs.GetInt("Day"));
         Assert.Equal(0, PlayerPrefs.GetInt("DayStart"));
     }
