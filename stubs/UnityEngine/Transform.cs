@@ -29,6 +29,18 @@ namespace UnityEngine
             rotation = worldRot;
         }
 
+        public void SetParent(Transform parent, bool worldPositionStays)
+        {
+            Vector3 keepPos = local;
+            Quaternion keepRot = localRot;
+            SetParent(parent);
+            if (!worldPositionStays)
+            {
+                local = keepPos;
+                localRot = keepRot;
+            }
+        }
+
         public int childCount { get { return children.Count; } }
 
         public Transform GetChild(int index) { return children[index]; }
