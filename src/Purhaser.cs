@@ -51,7 +51,7 @@ public class Purhaser : MonoBehaviour, IStoreListener {
 			ZPlayerPrefs.SetInt ("Gold", ZPlayerPrefs.GetInt ("Gold") + kitGold);
 			BuyOk.instance.PlayCalculateKit (kitMoney, kitGold);
 		}
-		// A gold car is kept as owned under its product's key.
+		// A bought gold car is kept as owned.
 		if (id == goldCar_1)
 			ZPlayerPrefs.SetInt ("GoldCar_1", 1);
 		if (id == goldCar_2)
