@@ -3,7 +3,7 @@
 // sets UnityPurchasing.paid, to see what the game does with a paid answer; the program never sets it.
 namespace UnityEngine.Purchasing
 {
-    public enum ProductType { Consumable, NonConsumable, Subscription }
+    public enum ProductType { Consumable, NonConsumable }
 
     public enum PurchaseProcessingResult { Complete, Pending }
 
