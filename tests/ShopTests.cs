@@ -34,7 +34,7 @@ public class ShopTests
         string printed = p.Out.ToString();
         Assert.Contains("> cloud save progress", printed);
         Assert.Contains("ACHIEVEMENT_ID_LEVEL_4 100: no player signed in", printed);
-        Assert.Contains("text \"Starter kit: 100000 money and 200 gold!\"", printed);
+        Assert.Contains("text \"Starter kit: gold and money at a discount\"", printed);
 
         rp._start();
         p.Run("wait 4");
