@@ -328,14 +328,14 @@ namespace UnityEngine
             return value;
         }
 
-        static IEnumerable<FieldInfo> AllFields(Type type, Type stopAt)
+        internal static IEnumerable<FieldInfo> AllFields(Type type, Type stopAt)
         {
             for (Type t = type; t != null && t != stopAt && t != typeof(Behaviour) && t != typeof(Component) && t != typeof(Object); t = t.BaseType)
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                     yield return f;
         }
 
-        static bool Serialized(FieldInfo f)
+        internal static bool Serialized(FieldInfo f)
         {
             return !f.IsInitOnly && !f.IsDefined(typeof(NonSerializedAttribute), false) && (f.IsPublic || f.IsDefined(typeof(SerializeField), false));
         }

@@ -17,11 +17,20 @@ namespace UnityEngine
         public float radius { get; set; } = 0.5f;
         public float rpm { get { return 0; } }
         public float steerAngle { get; set; }
+        public JointSpring suspensionSpring { get; set; } = new JointSpring { spring = 35000, damper = 4500, targetPosition = 0.5f };
+    }
+
+    public struct JointSpring
+    {
+        public float spring;
+        public float damper;
+        public float targetPosition;
     }
 
     public class Rigidbody : Component
     {
         public Vector3 centerOfMass { get; set; }
+        public Vector3 velocity { get; set; }
 
         public void AddForce(Vector3 force, ForceMode mode) { }
     }
