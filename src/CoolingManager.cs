@@ -100,9 +100,8 @@ public class CoolingManager : MonoBehaviour {
 				if (saves.cooling_1 == 1) {
 					instaled [0].SetActive (true);
 					button [0].interactable = false;
-					// A price from the priceGear array, not priceCooling, is added here for each
-					// installed part.
-					moneySale += rpCar.priceGear [0];
+					// The price of each installed part is added here.
+					moneySale += rpCar.priceCooling [0];
 				} else {
 					need [0].SetActive (false);
 					button [0].interactable = true;
@@ -124,7 +123,7 @@ public class CoolingManager : MonoBehaviour {
 				if (saves.cooling_1 == 1) {
 					instaled [0].SetActive (true);
 					button [0].interactable = false;
-					moneySale += rpCar.priceGear [0];
+					moneySale += rpCar.priceCooling [0];
 				} else {
 					need [0].SetActive (false);
 					button [0].interactable = true;
@@ -139,7 +138,7 @@ public class CoolingManager : MonoBehaviour {
 				if (saves.cooling_2 == 1) {
 					instaled [1].SetActive (true);
 					button [1].interactable = false;
-					moneySale += rpCar.priceGear [1];
+					moneySale += rpCar.priceCooling [1];
 				} else {
 					need [1].SetActive (false);
 					button [1].interactable = true;
@@ -150,7 +149,7 @@ public class CoolingManager : MonoBehaviour {
 				if (saves.cooling_2 == 1) {
 					instaled [1].SetActive (true);
 					button [1].interactable = false;
-					moneySale += rpCar.priceGear [1];
+					moneySale += rpCar.priceCooling [1];
 				} else {
 					need [1].SetActive (false);
 					button [1].interactable = true;
@@ -165,7 +164,7 @@ public class CoolingManager : MonoBehaviour {
 				if (saves.cooling_3 == 1) {
 					instaled [2].SetActive (true);
 					button [2].interactable = false;
-					moneySale += rpCar.priceGear [2];
+					moneySale += rpCar.priceCooling [2];
 				} else {
 					need [2].SetActive (false);
 					button [2].interactable = true;
@@ -176,7 +175,7 @@ public class CoolingManager : MonoBehaviour {
 				if (saves.cooling_3 == 1) {
 					instaled [2].SetActive (true);
 					button [2].interactable = false;
-					moneySale += rpCar.priceGear [2];
+					moneySale += rpCar.priceCooling [2];
 				} else {
 					need [2].SetActive (false);
 					button [2].interactable = true;
@@ -191,7 +190,7 @@ public class CoolingManager : MonoBehaviour {
 				if (saves.cooling_4 == 1) {
 					instaled [3].SetActive (true);
 					button [3].interactable = false;
-					moneySale += rpCar.priceGear [3];
+					moneySale += rpCar.priceCooling [3];
 				} else {
 					need [3].SetActive (false);
 					button [3].interactable = true;
@@ -202,7 +201,7 @@ public class CoolingManager : MonoBehaviour {
 				if (saves.cooling_4 == 1) {
 					instaled [3].SetActive (true);
 					button [3].interactable = false;
-					moneySale += rpCar.priceGear [3];
+					moneySale += rpCar.priceCooling [3];
 				} else {
 					need [3].SetActive (false);
 					button [3].interactable = true;
@@ -217,7 +216,7 @@ public class CoolingManager : MonoBehaviour {
 				if (saves.cooling_5 == 1) {
 					instaled [4].SetActive (true);
 					button [4].interactable = false;
-					moneySale += rpCar.priceGear [4];
+					moneySale += rpCar.priceCooling [4];
 				} else {
 					need [4].SetActive (false);
 					button [4].interactable = true;
@@ -228,7 +227,7 @@ public class CoolingManager : MonoBehaviour {
 				if (saves.cooling_5 == 1) {
 					instaled [4].SetActive (true);
 					button [4].interactable = false;
-					moneySale += rpCar.priceGear [4];
+					moneySale += rpCar.priceCooling [4];
 				} else {
 					need [4].SetActive (false);
 					button [4].interactable = true;
@@ -243,7 +242,7 @@ public class CoolingManager : MonoBehaviour {
 				if (saves.cooling_6 == 1) {
 					instaled [5].SetActive (true);
 					button [5].interactable = false;
-					moneySale += rpCar.priceGear [5];
+					moneySale += rpCar.priceCooling [5];
 				} else {
 					need [5].SetActive (false);
 					button [5].interactable = true;
@@ -254,7 +253,7 @@ public class CoolingManager : MonoBehaviour {
 				if (saves.cooling_6 == 1) {
 					instaled [5].SetActive (true);
 					button [5].interactable = false;
-					moneySale += rpCar.priceGear [5];
+					moneySale += rpCar.priceCooling [5];
 				} else {
 					need [5].SetActive (false);
 					button [5].interactable = true;
