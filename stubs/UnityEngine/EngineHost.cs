@@ -380,7 +380,9 @@ namespace UnityEngine
         {
             if (t == typeof(GameObject) || typeof(Component).IsAssignableFrom(t))
             {
-                GameObject go = new GameObject(name);
+                // A child of that name that the prefab or scene made is the one the field refers to.
+                Transform made = owner.transform.Find(name);
+                GameObject go = made != null ? made.gameObject : new GameObject(name);
                 go.transform.SetParent(owner.transform);
                 go.transform.localPosition = new Vector3(0, 0, 0);
                 if (t == typeof(GameObject))

@@ -43,7 +43,8 @@ namespace UnityEngine
     {
         public float farClipPlane { get; set; } = 100;
         public float orthographicSize { get; set; } = 10;
-        public Material material { get; set; }
+        // A projector in a scene file has its material set.
+        public Material material { get; set; } = new Material(Shader.Find("Projector/Light"));
     }
 
     public sealed class Camera : Behaviour
