@@ -376,13 +376,18 @@ namespace UnityEngine
                 && t.Assembly != owner.GetType().Assembly && t.Assembly.GetName().Name != "Game";
         }
 
+        static readonly System.Runtime.CompilerServices.ConditionalWeakTable<GameObject, object> placeholders = new System.Runtime.CompilerServices.ConditionalWeakTable<GameObject, object>();
+
         static Object Placeholder(Type t, string name, Component owner)
         {
             if (t == typeof(GameObject) || typeof(Component).IsAssignableFrom(t))
             {
-                // A child of that name that the prefab or scene made is the one the field refers to.
+                // A child of that name that the prefab or scene made (not another field's placeholder) is
+                // the one the field refers to.
                 Transform made = owner.transform.Find(name);
-                GameObject go = made != null ? made.gameObject : new GameObject(name);
+                object mark;
+                GameObject go = made != null && !placeholders.TryGetValue(made.gameObject, out mark) ? made.gameObject : new GameObject(name);
+                placeholders.AddOrUpdate(go, null);
                 go.transform.SetParent(owner.transform);
                 go.transform.localPosition = new Vector3(0, 0, 0);
                 if (t == typeof(GameObject))
