@@ -10,7 +10,7 @@ public class CarController : MonoBehaviour {
 	public string nameCar;
 	public WheelCollider[] wheelCol;
 	// 0 is the final drive, then the ratios of gears one up; eight entries give a seventh gear
-	public float[] gears = { 3.4f, 3.1f, 2.1f, 1.55f, 1.2f, 0.98f, 0.82f };
+	public float[] gears = { 4.5f, 3.3f, 2.3f, 1.7f, 1.35f, 1.15f, 1f };
 	public int currentGear;
 	public float powerRpm = 6000;
 	public float idleRpm = 800;

@@ -1,0 +1,198 @@
+// The player's car in the garage: the saved car, new-part markers, nitro and cooling stages, the
+// settings screens, the rating, paint and underglow; what is saved is still there after a restart.
+using System;
+using UnityEngine;
+using Xunit;
+
+public class CarTests
+{
+    string prefs;
+
+    /// <summary>The garage with this money, gold and reputation, its car spawned and fitted.</summary>
+    Play Garage(int money = 0, int gold = 0, int rp = 0)
+    {
+        Play p = new Play();
+        prefs = Environment.GetEnvironmentVariable("UNITY_PLAYERPREFS");
+        ZPlayerPrefs.SetInt("Money", money);
+        ZPlayerPrefs.SetInt("Gold", gold);
+        ZPlayerPrefs.SetInt("ReputationPoints", rp);
+        p.Start().Run("wait 3");
+        return p;
+    }
+
+    /// <summary>The program started again on the same prefs file.</summary>
+    Play Restart()
+    {
+        Play p = new Play();
+        Environment.SetEnvironmentVariable("UNITY_PLAYERPREFS", prefs);
+        p.Start().Run("wait 3.5");
+        return p;
+    }
+
+    static SaveParametrs Saves { get { return Play.Find<SaveParametrs>(); } }
+
+    [Fact]
+    public void SavedCar_AppearsWithItsPartsAndColoursAfterRestart()
+    {
+        Garage();
+        Saves.hood = 2;
+        Saves.wheel = 3;
+        Saves.wheelRed = 1;
+        Saves.number = "RACER";
+        Play.Find<SaveLoadMenu>().SaveCar();
+
+        string shown = Restart().Out.ToString();
+        Assert.Contains("[Vehicle_1(Clone)] wheels 3 material 0 RGBA(1.000, 0.596, 0.596, 1.000)", shown);
+        Assert.Contains("[Vehicle_1(Clone)] number plate RACER", shown);
+        // SaveParametrs fits the hood, and FindButtonStyling shows it again.
+        Assert.Equal(2, shown.Split("[Vehicle_1(Clone)] hood 2").Length - 1);
+    }
+
+    [Fact]
+    public void NewPartMarker_LightsAboveThresholdAndStaysOffOnceOpened()
+    {
+        Play p = Garage(rp: 300);
+        Assert.Contains("[ManagerScene/nitro] shown", p.Out.ToString());
+        Assert.Contains("[ManagerScene/nitro] hidden", p.Run("tap OpenDetalManager.OpenNitro"));
+
+        string again = Restart().Out.ToString();
+        Assert.Contains("[ManagerScene/tuning] shown", again);
+        Assert.DoesNotContain("[ManagerScene/nitro] shown", again);
+    }
+
+    [Fact]
+    public void NitrousStage_BoughtWithMoneyIsInstalledRatedAndKept()
+    {
+        Play p = Garage(money: 2000, rp: 300);
+        p.Run("tap Nitrous.GreatCar", "wait 0.1");
+        Assert.Contains("[Nitrous/instalButton] shown", p.Run("tap Nitrous.Button1"));
+        string installed = p.Run("tap Nitrous.Instal", "wait 0.2");
+        Assert.Equal(500, ZPlayerPrefs.GetInt("Money"));
+        Assert.Contains("[Nitrous/instaled[0]] shown", installed);
+        Assert.Contains("[ManagerScene/rating] text \"2200\"", installed);
+        Assert.Equal(2200, ZPlayerPrefs.GetInt("WoodCar_1"));
+        Assert.Equal(2200f / 14200, Play.Find<CarRpLvl>().bar.fillAmount);
+
+        Restart();
+        Assert.Equal(1, Saves.n2o_1);
+        Assert.Equal(200, Play.Find<CarLvl>().nitroRp);
+    }
+
+    [Fact]
+    public void PrototypeStage_CostsFiftyGold()
+    {
+        Play p = Garage(gold: 60);
+        Saves.nitroPrototype = 1;
+        p.Run("tap Nitrous.GreatCar", "tap Nitrous.OpenNitro");
+        Assert.Contains("[Nitrous/instalPrototype] shown", p.Run("tap Nitrous.ButtonPrototype"));
+        string installed = p.Run("tap Nitrous.GoldBuy", "tap Nitrous.InstalFree");
+        Assert.Equal(10, ZPlayerPrefs.GetInt("Gold"));
+        Assert.Contains("[Nitrous/inst6] shown", installed);
+        Assert.Equal(1, Saves.n2o_7);
+    }
+
+    [Fact]
+    public void CoolingStage_IsInstalledAndResoldAtItsCoolingPrice()
+    {
+        Play p = Garage(money: 1000, rp: 200);
+        p.Run("tap CoolingManager.GreatCar", "wait 0.1", "tap CoolingManager.Button1", "tap CoolingManager.Instal", "wait 0.2");
+        Assert.Equal(0, ZPlayerPrefs.GetInt("Money"));
+        Assert.Equal(1, Saves.cooling_1);
+
+        p.Run("tap CoolingManager.GreatCar", "wait 0.1");
+        Assert.Equal(1000, Play.Find<CoolingManager>().moneySale);
+    }
+
+    [Fact]
+    public void NotEnoughMoney_ShowsPanelAndKeepsInstallHidden()
+    {
+        Play p = Garage(money: 1499, rp: 300);
+        p.Run("tap Nitrous.GreatCar", "wait 0.1");
+        string shown = p.Run("tap Nitrous.Button1");
+        Assert.Contains("[Nitrous/notMoney] shown", shown);
+        Assert.DoesNotContain("instalButton] shown", shown);
+    }
+
+    [Fact]
+    public void SteeringAndNitroSettings_CostOneGoldAndReachTheCar()
+    {
+        Play p = Garage(gold: 2);
+        p.Run("tap SettingCar.GreatCar", "tap SettingCar.ButtonWheelRotation");
+        Assert.Contains("[SettingCar/valueRotationWheel] text \"30\"", p.Run("set sliderRotationWheel 30"));
+        p.Run("tap SettingCar.ApplyRotationWheel");
+        Assert.Equal(1, ZPlayerPrefs.GetInt("Gold"));
+        // With no nitro stage fitted the nitro setting stays locked.
+        Assert.Contains("[SettingCar/lockedPanel] shown", p.Run("tap SettingCar.ButtonPanelNos"));
+
+        Restart();
+        Assert.Equal(30, Play.Find<CarController>().steerMaxx);
+    }
+
+    [Fact]
+    public void Suspension_AppliedToTheWheels()
+    {
+        Play p = Garage(gold: 1);
+        Saves.suspension_4 = 1;
+        p.Run("tap SettingCarSuspension.GreatCar", "tap SettingCarSuspension.PanelActive", "set dampingSlider 1.5",
+            "tap SettingCarSuspension.Apply", "wait 0.1");
+        Assert.Equal(0, ZPlayerPrefs.GetInt("Gold"));
+        Assert.Equal(6750, Play.Find<CarController>().wheelCol[0].suspensionSpring.damper);
+    }
+
+    [Fact]
+    public void GearRatios_PreviewTopSpeedApplyAndReset()
+    {
+        Play p = Garage(gold: 1);
+        Saves.gear_2 = 1;
+        Saves.gear_3 = 1;
+        p.Run("tap SettingCarTransmision.GreateCar", "wait 0.1");
+        Assert.Contains("[ManagerScene/speedGear[1]] text \"126\"", p.Run("set sliderGear[1] 2"));
+        p.Run("tap SettingCarTransmision.Apply");
+        Assert.Equal(0, ZPlayerPrefs.GetInt("Gold"));
+        Assert.Equal(2, Play.Find<CarController>().gears[1]);
+
+        PlayerPrefs.SetInt("UnitSystemValue", 1);
+        string reset = p.Run("tap SettingCarTransmision.DefaultGears", "tap SettingCarTransmision.OpenSettingCar", "wait 0.1");
+        Assert.Equal(3.3f, Play.Find<CarController>().gears[1]);
+        Assert.Contains("[ManagerScene/systemValue[0]] text \"m/h\"", reset);
+    }
+
+    [Fact]
+    public void Rating_UnlocksTheNextCarsInTheShop()
+    {
+        Play p = Garage();
+        ZPlayerPrefs.SetInt("WoodCar_1", 8521);
+        Play.Find<CarLvl>().engineRP = 8521;
+        Assert.Contains("[Nitrous/imageCar] shown", p.Run("tap Nitrous:CarRpLvl.UpdateCar"));
+        Assert.Contains("[Nitrous/buttonBuy] shown", p.Run("tap Nitrous:CarRpLvl.UpdateCar_2_3"));
+        Assert.Equal(1, ZPlayerPrefs.GetInt("Wood_2_3"));
+    }
+
+    [Fact]
+    public void BodyAndWheelPaint_ShowOnTheCar()
+    {
+        Play p = Garage();
+        Saves.bodyRed = 1;
+        Saves.bodyMaterial = 1;
+        Saves.wheelBlue = 0;
+        string painted = p.Run("tap SaveParametrs.Body", "tap BodyManager.BodyUpdate", "tap SaveParametrs.Wheel", "tap WheelManager._start");
+        Assert.Contains("[Vehicle_1(Clone)/body] paint bodyMatt RGBA(1.000, 0.000, 0.000, 1.000)", painted);
+        Assert.Contains("wheels -1 material 0 RGBA(0.596, 0.596, 0.000, 1.000)", painted);
+    }
+
+    [Fact]
+    public void Underglow_NeedsReputationCostsFiveGoldAndResets()
+    {
+        Play p = Garage(gold: 6, rp: 2000);
+        Assert.Contains("[ColorBacklight/instal] shown", p.Out.ToString());
+        p.Run("tap ColorBacklight.OpenPanel");
+        string installed = p.Run("tap ColorBacklight.PaintWing");
+        Assert.Equal(1, ZPlayerPrefs.GetInt("Gold"));
+        Assert.Contains("[ColorBacklight/panelOk] shown", installed);
+
+        Play again = Restart();
+        Assert.True(Saves.backlight);
+        Assert.DoesNotContain("backlight] hidden", again.Out.ToString());
+        Assert.Contains("[Vehicle_1(Clone)/backlight] hidden", again.Run("tap ColorBacklight.OpenPanel", "tap ColorBacklight.Default"));
+    }
+}
