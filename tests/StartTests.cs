@@ -5,6 +5,19 @@ using Xunit;
 public class StartTests
 {
     [Fact]
+    public void TheGarageStartsAndAnswersATap()
+    {
+        Play play = new Play();
+        ZPlayerPrefs.SetInt("Gold", 12);
+        play.Start();
+        Assert.Contains("[Canvas/Gold] text \"12\"", play.Out.ToString());
+        string printed = play.Run("tap ButtonMenu.OpenMarketGoldAndMoney", "tap ButtonMenu.Nothing");
+        Assert.Contains("[MarketGoldAndMoney] shown", printed);
+        Assert.Contains("error: ButtonMenu has no public handler Nothing()", printed);
+        Assert.Empty(EngineHost.Exceptions);
+    }
+
+    [Fact]
     public void CanvasIsScaledByScreenHeight()
     {
         Environment.SetEnvironmentVariable("UNITY_SCREEN_HEIGHT", "1440");
