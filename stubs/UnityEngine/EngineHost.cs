@@ -307,7 +307,11 @@ namespace UnityEngine
             {
                 if (!engineType && !Serialized(f))
                     continue;
-                f.SetValue(copy, Remap(f.GetValue(source), map));
+                object value = f.GetValue(source);
+                // A control's event gets no listeners in the copy: listeners added at run time are not saved.
+                if (engineType && value != null && value.GetType().Assembly == typeof(Object).Assembly && !(value is Object))
+                    value = Activator.CreateInstance(value.GetType(), true);
+                f.SetValue(copy, Remap(value, map));
             }
             if (source is Behaviour b)
                 ((Behaviour)copy).enabled = b.enabled;
@@ -329,14 +333,14 @@ namespace UnityEngine
             return value;
         }
 
-        static IEnumerable<FieldInfo> AllFields(Type type, Type stopAt)
+        internal static IEnumerable<FieldInfo> AllFields(Type type, Type stopAt)
         {
             for (Type t = type; t != null && t != stopAt && t != typeof(Behaviour) && t != typeof(Component) && t != typeof(Object); t = t.BaseType)
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                     yield return f;
         }
 
-        static bool Serialized(FieldInfo f)
+        internal static bool Serialized(FieldInfo f)
         {
             return !f.IsInitOnly && !f.IsDefined(typeof(NonSerializedAttribute), false) && (f.IsPublic || f.IsDefined(typeof(SerializeField), false));
         }
@@ -377,11 +381,18 @@ namespace UnityEngine
                 && t.Assembly != owner.GetType().Assembly && t.Assembly.GetName().Name != "Game";
         }
 
+        static readonly System.Runtime.CompilerServices.ConditionalWeakTable<GameObject, object> placeholders = new System.Runtime.CompilerServices.ConditionalWeakTable<GameObject, object>();
+
         static Object Placeholder(Type t, string name, Component owner)
         {
             if (t == typeof(GameObject) || typeof(Component).IsAssignableFrom(t))
             {
-                GameObject go = new GameObject(name);
+                // A child of that name that the prefab or scene made (not another field's placeholder) is
+                // the one the field refers to.
+                Transform made = owner.transform.Find(name);
+                object mark;
+                GameObject go = made != null && !placeholders.TryGetValue(made.gameObject, out mark) ? made.gameObject : new GameObject(name);
+                placeholders.AddOrUpdate(go, null);
                 go.transform.SetParent(owner.transform);
                 go.transform.localPosition = new Vector3(0, 0, 0);
                 if (t == typeof(GameObject))
