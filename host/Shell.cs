@@ -3,6 +3,7 @@
 //   set Object value                        moves a slider, toggle, dropdown or input field on that object
 //   set Component.field value               sets a public field of a component (a picker's cursor, say)
 //   wait seconds                            lets frames run
+//   touch x y dx dy [x2 y2 dx2 dy2]         one or two fingers moving across the screen, for one frame
 //   quit
 // Each command is followed by one frame.
 using System;
@@ -43,8 +44,15 @@ public class Shell
                 case "set":
                     Set(arg, value);
                     break;
+                case "touch":
+                    float[] f = line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries).Skip(1).Select(w => float.Parse(w, CultureInfo.InvariantCulture)).ToArray();
+                    Input.SetTouches(Enumerable.Range(0, f.Length / 4).Select(i => new Touch { fingerId = i, position = new Vector2(f[4 * i], f[4 * i + 1]),
+                        deltaPosition = new Vector2(f[4 * i + 2], f[4 * i + 3]), phase = TouchPhase.Moved }).ToArray());
+                    EngineHost.Frame();
+                    Input.SetTouches();
+                    return true;
                 default:
-                    throw new ArgumentException("unknown command '" + words[0] + "' (tap, set, wait, quit)");
+                    throw new ArgumentException("unknown command '" + words[0] + "' (tap, set, wait, touch, quit)");
             }
         }
         catch (Exception e)
