@@ -19,6 +19,7 @@ public static partial class Scenes
         GameObject manager = Obj("ManagerScene");
         manager.AddComponent<CarFeatures>();
         manager.AddComponent<OpenDetalManager>();
+        manager.AddComponent<ColorManager>();
         SettingCarTransmision transmission = manager.AddComponent<SettingCarTransmision>();
         transmission.sliderGear = new Slider[8];
         transmission.sliderGear[0] = CarSlider(manager, "sliderGear[0]", 2.5f, 6f, v => transmission.ValueTopGear());
@@ -39,7 +40,7 @@ public static partial class Scenes
         suspension.GetComponent<SettingCarSuspension>().springSlider = CarSlider(suspension, "springSlider", 0.5f, 1.5f, null);
 
         HiddenParts(manager, "garage", "tuning", "engine", "tunEngine", "transmission", "suspension", "turbine", "tires", "nitro", "mass", "cooling",
-            "buttonGold", "buttonBack", "panelTransmission");
+            "buttonGold", "buttonBack", "panelTransmission", "paintWheel", "paintWing", "paintBody", "paintWindow", "backButton");
         HiddenParts(steering, "panelSettigRotationWheel", "buttonBackWheelRotation", "buttonGoldWheel", "panelSetNitrous", "buttonGoldNitrous",
             "lockedPanel", "sliderPanel", "panelOk");
         HiddenParts(suspension, "buttonGold", "panelSuspension", "buttonBack", "panelLockedDamping", "panelLockedSpring", "sliderDamping", "sliderSpring");

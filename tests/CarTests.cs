@@ -169,6 +169,20 @@ public class CarTests
     }
 
     [Fact]
+    public void PaintPanels_OpenOneAtATimeAndBack()
+    {
+        Play p = Garage();
+        string wheel = p.Run("tap ColorManager.OpenWheel");
+        Assert.Contains("[ManagerScene/paintWheel] shown", wheel);
+        Assert.Contains("[ManagerScene/panelPaint] hidden", wheel);
+        Assert.False(MoveCamera.disk);
+        Assert.Contains("[ManagerScene/paintWheel] hidden", p.Run("tap ColorManager.Back"));
+        Assert.Contains("[ManagerScene/paintBody] shown", p.Run("tap ColorManager.OpenBody"));
+        Assert.True(MoveCamera.disk);
+        Assert.False(MoveCamera.body);
+    }
+
+    [Fact]
     public void BodyAndWheelPaint_ShowOnTheCar()
     {
         Play p = Garage();
