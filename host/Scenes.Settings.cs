@@ -23,7 +23,8 @@ public static partial class Scenes
         Dropdown Drop(string name, UnityAction handler)
         {
             Dropdown d = Make(name, screen.transform, typeof(Dropdown)).GetComponent<Dropdown>();
-            d.onValueChanged.AddListener(v => handler());
+            if (handler != null)
+                d.onValueChanged.AddListener(v => handler());
             return d;
         }
         Toggle Switch(string name, UnityAction handler)
@@ -41,7 +42,8 @@ public static partial class Scenes
             return slider;
         }
 
-        s.unit = Drop("unit", s.UnitSystemButt);
+        // The units are applied by their own button (UnitSystemButt), which needs the transmission screen opened once.
+        s.unit = Drop("unit", null);
         s.qualityGraphics = Drop("qualityGraphics", s.QualityButton);
         s.dropLang = Drop("dropLang", s.SetLang);
         s.effectCar = Switch("effectCar", s.EffectLightAuto);

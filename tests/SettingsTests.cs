@@ -13,11 +13,12 @@ public class SettingsTests
         Assert.Contains("[GarageBuilding/lights] shown", printed);
         Assert.Contains("(Clone)/frontLight] shown", printed);
         Assert.Contains("> quality level: 2", printed);
-        printed = GarageTests.Restart().Run("wait 0.2");
+        Play again = GarageTests.Restart();
+        again.Run("wait 0.2");
         Assert.True(Screen.effectCity.isOn && Screen.headligts.isOn && Screen.anisotropic.isOn);
         Assert.Equal(2, Screen.qualityGraphics.value);
         Assert.Equal(500f, Screen.cameraFar.value);
-        Assert.DoesNotContain("[GarageBuilding/lights] hidden", printed);
+        Assert.DoesNotContain("[GarageBuilding/lights] hidden", again.Out.ToString());
     }
 
     [Fact]
@@ -60,15 +61,16 @@ public class SettingsTests
     public void UnitsControlsFrameRateRecordingAndNameLast()
     {
         Play p = new Play().Start();
-        string printed = p.Run("wait 0.2", "tap SettingCarTransmision.OpenSettingCar", "set unit 1", "tap SettingGame.ControlCarAccelerometr", "set fps false", "set record true",
+        string printed = p.Run("wait 0.2", "tap SettingCarTransmision.OpenSettingCar", "set unit 1", "tap SettingGame.UnitSystemButt", "tap SettingGame.ControlCarAccelerometr", "set fps false", "set record true",
             "set namePlayer Alex", "tap SettingGame.OkName", "wait 0.1");
         Assert.Contains("[ManagerScene/unit] text \"m/h\"", printed);
         Assert.Contains("[Canvas/CanvasSetting/chek_2] shown", printed);
         Assert.Contains("> target frame rate: 30", printed);
-        printed = GarageTests.Restart().Run("wait 0.2");
+        Play again = GarageTests.Restart();
+        again.Run("wait 0.2");
         Assert.Equal(1, Screen.unit.value);
         Assert.Equal(1, PlayerPrefs.GetInt("ControlCarPlayer"));
-        Assert.Contains("> target frame rate: 30", printed);
+        Assert.Contains("> target frame rate: 30", again.Out.ToString());
         Assert.True(Screen.record.isOn);
         Assert.Equal("Alex", Screen.namePlayer.text);
     }
