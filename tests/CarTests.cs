@@ -16,6 +16,9 @@ public class CarTests
         ZPlayerPrefs.SetInt("Money", money);
         ZPlayerPrefs.SetInt("Gold", gold);
         ZPlayerPrefs.SetInt("ReputationPoints", rp);
+        // The level prizes were paid before (RandomPrize pays gold or money at random).
+        for (int level = 1; level <= 29; level++)
+            ZPlayerPrefs.SetInt("RpPrize_" + level, 1);
         p.Start().Run("wait 3");
         return p;
     }
