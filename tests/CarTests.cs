@@ -16,6 +16,9 @@ public class CarTests
         ZPlayerPrefs.SetInt("Money", money);
         ZPlayerPrefs.SetInt("Gold", gold);
         ZPlayerPrefs.SetInt("ReputationPoints", rp);
+        // The level prizes were paid before (RandomPrize pays gold or money at random).
+        for (int level = 1; level <= 29; level++)
+            ZPlayerPrefs.SetInt("RpPrize_" + level, 1);
         p.Start().Run("wait 3");
         return p;
     }
@@ -166,6 +169,20 @@ public class CarTests
         Assert.Contains("[Nitrous/imageCar] shown", p.Run("tap Nitrous:CarRpLvl.UpdateCar"));
         Assert.Contains("[Nitrous/buttonBuy] shown", p.Run("tap Nitrous:CarRpLvl.UpdateCar_2_3"));
         Assert.Equal(1, ZPlayerPrefs.GetInt("Wood_2_3"));
+    }
+
+    [Fact]
+    public void PaintPanels_OpenOneAtATimeAndBack()
+    {
+        Play p = Garage();
+        string wheel = p.Run("tap ColorManager.OpenWheel");
+        Assert.Contains("[ManagerScene/paintWheel] shown", wheel);
+        Assert.Contains("[ManagerScene/panelPaint] hidden", wheel);
+        Assert.False(MoveCamera.disk);
+        Assert.Contains("[ManagerScene/paintWheel] hidden", p.Run("tap ColorManager.Back"));
+        Assert.Contains("[ManagerScene/paintBody] shown", p.Run("tap ColorManager.OpenBody"));
+        Assert.True(MoveCamera.disk);
+        Assert.False(MoveCamera.body);
     }
 
     [Fact]
