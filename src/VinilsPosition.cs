@@ -63,7 +63,7 @@ public class VinilsPosition : MonoBehaviour
 	public Texture2D texture;
 
 	public int startPos;
-	// The sides startPos names: left 0, right 1, roof 2.
+	// Names for startPos: left 0, right 1, roof 2.
 	public static class StartPos
 	{
 		public const int left = 0, right = 1, top = 2;
