@@ -13,8 +13,11 @@ namespace UnityEngine
         public float pitch { get; set; } = 1;
         public float minDistance { get; set; } = 1;
 
-        public void Play() { }
-        public void Stop() { }
+        public bool isPlaying { get; private set; }
+
+        // As in Unity, a source on an inactive object does not play.
+        public void Play() { isPlaying = isActiveAndEnabled; }
+        public void Stop() { isPlaying = false; }
     }
 
     public sealed class AudioListener : Behaviour
