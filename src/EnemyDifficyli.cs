@@ -52,51 +52,51 @@ public class EnemyDifficyli : MonoBehaviour
 				}else{
 		print ("not conected");
 		// FirstRace 0 means no race has stored values yet. Offline, the arrays and length fields
-		// are still all zero, so each check passes whenever a stored value is non-zero and writes
+		// are still all zero, so each check passes where nothing is stored yet and writes
 		// the default 50 for levels and 10 or 30 for lengths.
 		if (PlayerPrefs.GetInt ("FirstRace") == 0) {
-						if(PlayerPrefs.GetInt ("LvlLow_1") != low [0]){
+						if(PlayerPrefs.GetInt ("LvlLow_1") == low [0]){
 						PlayerPrefs.SetInt ("LvlLow_1", 50);
 						}
-						if (PlayerPrefs.GetInt ("LvlLow_2") != low [1]) {
+						if (PlayerPrefs.GetInt ("LvlLow_2") == low [1]) {
 								PlayerPrefs.SetInt ("LvlLow_2", 50);
 						}
-						if (PlayerPrefs.GetInt ("LvlLow_3") != low [2]) {
+						if (PlayerPrefs.GetInt ("LvlLow_3") == low [2]) {
 								PlayerPrefs.SetInt ("LvlLow_3", 50);
 						}
-						if (PlayerPrefs.GetInt ("LvlLow_4") != low [3]) {
+						if (PlayerPrefs.GetInt ("LvlLow_4") == low [3]) {
 								PlayerPrefs.SetInt ("LvlLow_4", 50);
 						}
-						if (PlayerPrefs.GetInt ("LvlLow_5") != low [4]) {
+						if (PlayerPrefs.GetInt ("LvlLow_5") == low [4]) {
 								PlayerPrefs.SetInt ("LvlLow_5", 50);
 						}
-						if (PlayerPrefs.GetInt ("LvlLow_6") != low [5]) {
+						if (PlayerPrefs.GetInt ("LvlLow_6") == low [5]) {
 								PlayerPrefs.SetInt ("LvlLow_6", 50);
 						}
-						if (PlayerPrefs.GetInt ("LvlLow_7") != low [6]) {
+						if (PlayerPrefs.GetInt ("LvlLow_7") == low [6]) {
 								PlayerPrefs.SetInt ("LvlLow_7", 50);
 						}
-						if (PlayerPrefs.GetInt ("LvlLow_8") != low [7]) {
+						if (PlayerPrefs.GetInt ("LvlLow_8") == low [7]) {
 								PlayerPrefs.SetInt ("LvlLow_8", 50);
 						}
-						if (PlayerPrefs.GetInt ("lenght_low_1") != lengt_low_1) {
+						if (PlayerPrefs.GetInt ("lenght_low_1") == lengt_low_1) {
 								PlayerPrefs.SetInt ("lenght_low_1", 10);
 						}
-						if (PlayerPrefs.GetInt ("lenght_medium_1") != lenght_medium_1) {
+						if (PlayerPrefs.GetInt ("lenght_medium_1") == lenght_medium_1) {
 								PlayerPrefs.SetInt ("lenght_medium_1", 10);
 						}
-						if (PlayerPrefs.GetInt ("lenght_high_1") != lenght_high_1) {
+						if (PlayerPrefs.GetInt ("lenght_high_1") == lenght_high_1) {
 								PlayerPrefs.SetInt ("lenght_high_1", 10);
 						}
 						// The second low length defaults to 30, unlike every other length, which
 						// defaults to 10.
-						if (PlayerPrefs.GetInt ("lenght_low_2") != lengt_low_2) {
+						if (PlayerPrefs.GetInt ("lenght_low_2") == lengt_low_2) {
 								PlayerPrefs.SetInt ("lenght_low_2", 30);
 						}
-						if (PlayerPrefs.GetInt ("lenght_medium_2") != lenght_medium_2) {
+						if (PlayerPrefs.GetInt ("lenght_medium_2") == lenght_medium_2) {
 								PlayerPrefs.SetInt ("lenght_medium_2", 10);
 						}
-						if (PlayerPrefs.GetInt ("lenght_high_2") != lenght_high_2) {
+						if (PlayerPrefs.GetInt ("lenght_high_2") == lenght_high_2) {
 								PlayerPrefs.SetInt ("lenght_high_2", 10);
 						}
 							// Set after seeding so later offline starts keep whatever values were
