@@ -332,14 +332,14 @@ namespace UnityEngine
             return value;
         }
 
-        static IEnumerable<FieldInfo> AllFields(Type type, Type stopAt)
+        internal static IEnumerable<FieldInfo> AllFields(Type type, Type stopAt)
         {
             for (Type t = type; t != null && t != stopAt && t != typeof(Behaviour) && t != typeof(Component) && t != typeof(Object); t = t.BaseType)
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                     yield return f;
         }
 
-        static bool Serialized(FieldInfo f)
+        internal static bool Serialized(FieldInfo f)
         {
             return !f.IsInitOnly && !f.IsDefined(typeof(NonSerializedAttribute), false) && (f.IsPublic || f.IsDefined(typeof(SerializeField), false));
         }
@@ -380,11 +380,18 @@ namespace UnityEngine
                 && t.Assembly != owner.GetType().Assembly && t.Assembly.GetName().Name != "Game";
         }
 
+        static readonly System.Runtime.CompilerServices.ConditionalWeakTable<GameObject, object> placeholders = new System.Runtime.CompilerServices.ConditionalWeakTable<GameObject, object>();
+
         static Object Placeholder(Type t, string name, Component owner)
         {
             if (t == typeof(GameObject) || typeof(Component).IsAssignableFrom(t))
             {
-                GameObject go = new GameObject(name);
+                // A child of that name that the prefab or scene made (not another field's placeholder) is
+                // the one the field refers to.
+                Transform made = owner.transform.Find(name);
+                object mark;
+                GameObject go = made != null && !placeholders.TryGetValue(made.gameObject, out mark) ? made.gameObject : new GameObject(name);
+                placeholders.AddOrUpdate(go, null);
                 go.transform.SetParent(owner.transform);
                 go.transform.localPosition = new Vector3(0, 0, 0);
                 if (t == typeof(GameObject))
