@@ -1,0 +1,18 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// The tournament on the race screen: its button starts a race only while the car has repair bars.
+/// </summary>
+public class TurnamentManager : MonoBehaviour {
+
+	public Button race;
+
+	void Start () {
+		UpdateKey ();
+	}
+
+	public void UpdateKey () {
+		race.interactable = KeyCrash.CarOkRace ();
+	}
+}
