@@ -1,0 +1,153 @@
+// The race side: the garage's race menus (free race, its tutorial, sponsorship, repair by video or gold),
+// the four race maps and the bowling scene. The road runs along +z from the start; its four lanes lie
+// 3.5 apart, lane 1 on the left.
+using System.Linq;
+using UnityEngine;
+
+public static partial class Scenes
+{
+    static readonly string[] racerNames = { "Ace", "Blaze", "Cobra", "Drift", "Echo", "Fury", "Ghost", "Hawk", "Nitro", "Viper" };
+
+    /// <summary>The first component of that type in the scene, made by this or another part.</summary>
+    static T InScene<T>() where T : Component
+    {
+        return EngineHost.SceneObjects().Select(go => go.GetComponent<T>()).FirstOrDefault(c => c != null);
+    }
+
+    static Vector3 Lane(int lane, float z)
+    {
+        return new Vector3((lane - 2.5f) * 3.5f, 0, z);
+    }
+
+    static partial void Races()
+    {
+        Transform canvas = Obj("Canvas").transform;
+        GameObject myRace = Make("MyRace", canvas, typeof(RandomStartRace), typeof(RaceManager), typeof(HardRaceManager));
+        RandomStartRace random = myRace.GetComponent<RandomStartRace>();
+        random.nameRacers = racerNames;
+        // The tiers' marks show as RandomStartRace draws them, the tutorial's copies and panels as it goes.
+        HiddenParts(myRace, "en_1", "en_2", "en_3", "tr_1", "tr_2", "tr_3");
+        random.button = Make("MyRaceButton", myRace.transform, typeof(MyRaceButton)).GetComponent<MyRaceButton>();
+        HiddenParts(random.button.gameObject, "black");
+        TurnamentManager turnament = Make("Turnament", myRace.transform, typeof(TurnamentManager)).GetComponent<TurnamentManager>();
+        Make("StoryRace", myRace.transform, typeof(StoryRace));
+        TutMyRAce tut = Make("TutMyRAce", myRace.transform, typeof(TutMyRAce)).GetComponent<TutMyRAce>();
+        tut.randomRace = random;
+        tut.raceManager = myRace.GetComponent<RaceManager>();
+        HiddenParts(tut.gameObject, "handleRace", "panelDifficyli", "panelTrafic", "handleSlider", "panelYouBet", "panelBet", "panels",
+            "handleCity", "en_1", "en_2", "en_3", "tr_1", "tr_2", "tr_3");
+        Make("Sponsorship", canvas, typeof(SponsorshipRace));
+
+        // Repair: the garage's panel and video refresh the repair bar, the my-race ones the race buttons.
+        // The panels start closed (a button opens them), so their videos take the ad callbacks only then.
+        PanelRepair repair = Shut(Make("PanelRepair", canvas, typeof(PanelRepair))).GetComponent<PanelRepair>();
+        repair.keyCrash = InScene<KeyCrash>();
+        repair.goldManager = InScene<GoldManager>();
+        PanelRepair myRepair = Shut(Make("PanelRepairMyRace", myRace.transform, typeof(PanelRepair))).GetComponent<PanelRepair>();
+        myRepair.myRace = true;
+        myRepair.myRaceBut = random.button;
+        myRepair.turnament = turnament;
+        VideoGarageManager video = Make("VideoRepair", repair.transform, typeof(VideoGarageManager)).GetComponent<VideoGarageManager>();
+        video.keyRepair = repair.keyCrash;
+        video.panelRepair = repair.gameObject;
+        VideoGarageManager myVideo = Make("VideoRepairMyRace", myRepair.transform, typeof(VideoGarageManager)).GetComponent<VideoGarageManager>();
+        myVideo.myrace = true;
+        myVideo.raceManager = tut.raceManager;
+        myVideo.panelRepair = myRepair.gameObject;
+    }
+
+    /// <summary>The player's car as the race scenes spawn it: SaveParametrs, with the car's saved values,
+    /// spawns it at SaveMenuLoad.</summary>
+    static void PlayerCar(Vector3 start)
+    {
+        Make("SaveMenuLoad", null).transform.position = start;
+        GameObject save = Make("CarSave", null, typeof(SaveLoadMenu), typeof(SaveParametrs));
+        save.tag = "CarSave";
+    }
+
+    /// <summary>The race camera, with its Camera below it.</summary>
+    static GameObject RaceCamera()
+    {
+        GameObject camera = Make("Main Camera", null, typeof(CamraCar));
+        Make("Camera", camera.transform, typeof(Camera));
+        return camera;
+    }
+
+    static partial void RaceScene(string map)
+    {
+        LoadResources city = Make("LoadResources", null, typeof(LoadResources)).GetComponent<LoadResources>();
+        city.city = (GameObject)Resources.Load("Maps/" + map, typeof(GameObject));
+        LoadResourceLevel level = Make("LoadResourceLevel", null, typeof(LoadResourceLevel)).GetComponent<LoadResourceLevel>();
+        HiddenParts(level.gameObject, "canvas");
+        Make("FirstStartM", null, typeof(FirstStartM));
+        Make("EnemyDifficyli", null, typeof(EnemyDifficyli));
+        PlayerCar(Lane(2, 0));
+        RaceCamera();
+
+        Transform canvas = Obj("Canvas").transform;
+        Make("PanelRace", canvas, typeof(PanelRaceBut));
+        GameObject statistic = Make("RaceStatistic", canvas, typeof(RaceStatistic), typeof(VideoRestart));
+        statistic.GetComponent<RaceStatistic>().nameMap = EngineHost.CurrentScene;
+        VideoRestart restart = statistic.GetComponent<VideoRestart>();
+        HiddenParts(statistic, "buttonRestart");
+        PanelRepair repair = Shut(Make("PanelRepair", canvas, typeof(PanelRepair))).GetComponent<PanelRepair>();
+        repair.videoRestart = restart;
+        restart.panelRepaiCar = repair.gameObject;
+        VideoGarageManager video = Make("VideoRepair", repair.transform, typeof(VideoGarageManager)).GetComponent<VideoGarageManager>();
+        video.videoRestart = restart;
+        video.panelRepair = repair.gameObject;
+
+        // One opponent for each tier up to the chosen one, beside the player in lanes 1, 3 and 4.
+        GameObject car = (GameObject)Resources.Load("Vehical/Prefabs/Vehicle_0", typeof(GameObject));
+        int[] lanes = { 1, 3, 4 };
+        for (int i = 0; i <= RandomStartRace.lvlEnemy && i < lanes.Length; i++)
+        {
+            GameObject enemy = (GameObject)Object.Instantiate(car, Lane(lanes[i], 0), Quaternion.identity);
+            enemy.name = "Enemy_" + (i + 1);
+            enemy.tag = "Enemy";
+            enemy.AddComponent<AiEnemy>();
+            enemy.AddComponent<LODLevel>().effectLight = new[] { Make("effectLight", enemy.transform) };
+            enemy.GetComponent<ControlCar>().ai = true;
+            enemy.GetComponent<ControlCar>().x = lanes[i];
+            enemy.GetComponent<CarController>().n2oTime = 3;
+        }
+
+        // Traffic ahead, more of it on higher tiers; the first car of each tier sounds its horn, the
+        // others are heard passing. A bus runs the fourth lane's waypoints.
+        for (int i = 0; i < 3 * (RandomStartRace.lvlTraffic + 1); i++)
+        {
+            GameObject traffic = Make("TrafficCar_" + (i + 1), null, typeof(Rigidbody), typeof(CarTrafficController), typeof(AiTraffic), i % 3 == 0 ? typeof(Horn) : typeof(AudioTr));
+            traffic.tag = "TrafficCar";
+            traffic.transform.position = Lane(1 + i % 4, 80 + 60 * i);
+            traffic.GetComponent<CarTrafficController>().WheelColliders = Enumerable.Range(0, 4)
+                .Select(w => Make("Wheel_" + w, traffic.transform, typeof(WheelCollider)).GetComponent<WheelCollider>()).ToArray();
+        }
+        Transform line4 = Make("pointLine4", null).transform;
+        for (int i = 1; i <= 50; i++)
+            Make("point_" + i, line4).transform.position = Lane(4, 40 * i);
+        AiVehicleTraffic bus = Make("Bus", null, typeof(AiVehicleTraffic)).GetComponent<AiVehicleTraffic>();
+        bus.tag = "TrafficCar";
+        bus.transform.position = Lane(4, 20);
+        bus.pointLine4 = line4;
+        bus.speed = 10;
+
+        if (map == "Bridge")
+            Make("Lift", null, typeof(Animator), typeof(LiftTrackRandom)).GetComponent<Animator>().enabled = false;
+        if (map == "Warehouse")
+        {
+            Make("SpeedSlalom", canvas, typeof(SpeedSlalom));
+            for (int i = 1; i <= 5; i++)
+                Make("Gate_" + i, null, typeof(AudioSource), typeof(PointSlalom)).transform.position = Lane(2 + i % 2, 100 * i);
+        }
+    }
+
+    static partial void BowlingScene()
+    {
+        Make("LocalizationManagerLevel", null, typeof(LocalizationManagerLevel));
+        PlayerCar(Vector3.zero);
+        EveryRaceBowling bowling = Make("Bowling", null, typeof(EveryRaceBowling)).GetComponent<EveryRaceBowling>();
+        bowling.pin = (GameObject)Resources.Load("Bowling/Pin", typeof(GameObject));
+        bowling._camera = RaceCamera();
+        HiddenParts(bowling.gameObject, "panelScore", "panelWin", "pause");
+    }
+}
