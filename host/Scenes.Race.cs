@@ -63,6 +63,7 @@ public static partial class Scenes
         Make("SaveMenuLoad", null).transform.position = start;
         GameObject save = Make("CarSave", null, typeof(SaveLoadMenu), typeof(SaveParametrs));
         save.tag = "CarSave";
+        save.GetComponent<SaveParametrs>().currentCar = 1;
     }
 
     /// <summary>The race camera, with its Camera below it.</summary>
