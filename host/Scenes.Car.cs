@@ -67,17 +67,14 @@ public static partial class Scenes
     static void HiddenParts(GameObject parent, params string[] names)
     {
         foreach (string name in names)
-            Make(name, parent.transform).SetActive(false);
+            Hidden(name, parent.transform);
     }
 
     static GameObject[] HiddenParts(GameObject parent, string field, int count)
     {
         GameObject[] list = new GameObject[count];
         for (int i = 0; i < count; i++)
-        {
-            list[i] = Make(field + "[" + i + "]", parent.transform);
-            list[i].SetActive(false);
-        }
+            list[i] = Hidden(field + "[" + i + "]", parent.transform);
         return list;
     }
 

@@ -3,6 +3,7 @@
 // 3.5 apart, lane 1 on the left.
 using System.Linq;
 using UnityEngine;
+using UnityEngine.UI;
 
 public static partial class Scenes
 {
@@ -150,5 +151,9 @@ public static partial class Scenes
         bowling.pin = (GameObject)Resources.Load("Bowling/Pin", typeof(GameObject));
         bowling._camera = RaceCamera();
         HiddenParts(bowling.gameObject, "panelScore", "panelWin", "pause");
+        // One score box for each of the ten attempts.
+        bowling.scoreAttemptText = new Text[10];
+        for (int i = 0; i < 10; i++)
+            bowling.scoreAttemptText[i] = Make("scoreAttemptText[" + i + "]", bowling.transform, typeof(Text)).GetComponent<Text>();
     }
 }

@@ -6,13 +6,6 @@ public static partial class Scenes
 {
     static partial void ServerJobs()
     {
-        GameObject Hidden(string name, Transform parent)
-        {
-            GameObject go = Make(name, parent);
-            go.SetActive(false);
-            return go;
-        }
-
         Make("DateServer", null, typeof(DateServer));
         Transform canvas = Obj("Canvas").transform;
 

@@ -11,22 +11,15 @@ public static partial class Scenes
         Make("Purhaser", null, typeof(Purhaser));
         // The purchase result panel and its parts start hidden; each purchase shows its own part.
         BuyOk buyOk = Make("BuyOk", canvas, typeof(BuyOk)).GetComponent<BuyOk>();
-        buyOk.panel = HiddenPart("panel", buyOk.transform);
-        buyOk.goldImg = HiddenPart("goldImg", buyOk.panel.transform);
-        buyOk.moneyImg = HiddenPart("moneyImg", buyOk.panel.transform);
-        buyOk.panelKit = HiddenPart("panelKit", buyOk.panel.transform);
-        buyOk.panelAdd = HiddenPart("panelAdd", buyOk.panel.transform);
-        buyOk.panelX2 = HiddenPart("panelX2", buyOk.panel.transform);
+        buyOk.panel = Hidden("panel", buyOk.transform);
+        buyOk.goldImg = Hidden("goldImg", buyOk.panel.transform);
+        buyOk.moneyImg = Hidden("moneyImg", buyOk.panel.transform);
+        buyOk.panelKit = Hidden("panelKit", buyOk.panel.transform);
+        buyOk.panelAdd = Hidden("panelAdd", buyOk.panel.transform);
+        buyOk.panelX2 = Hidden("panelX2", buyOk.panel.transform);
         GoldAnimPlus plus = Make("GoldAnimPlus", canvas, typeof(GoldAnimPlus)).GetComponent<GoldAnimPlus>();
-        plus.plus = HiddenPart("plus", plus.transform);
+        plus.plus = Hidden("plus", plus.transform);
         for (int i = 1; i <= 3; i++)
             Make("Slot_" + i, canvas, typeof(PosIconCar)).GetComponent<PosIconCar>().sm = (PosIconCar.SliderModes)(i - 1);
-    }
-
-    static GameObject HiddenPart(string name, Transform parent)
-    {
-        GameObject go = Make(name, parent);
-        go.SetActive(false);
-        return go;
     }
 }

@@ -28,6 +28,14 @@ public static partial class Scenes
         return go;
     }
 
+    /// <summary>A new object under parent that starts hidden.</summary>
+    static GameObject Hidden(string name, Transform parent)
+    {
+        GameObject go = Make(name, parent);
+        go.SetActive(false);
+        return go;
+    }
+
     /// <summary>The scene's root object of that name, made if no part has made it yet.</summary>
     static GameObject Obj(string name)
     {

@@ -3,6 +3,7 @@
 //   set Object value                        moves a slider, toggle, dropdown or input field on that object
 //   set Component.field value               sets a public field of a component (a picker's cursor, say)
 //   wait seconds                            lets frames run
+//   load Scene                              loads a scene the game names (bowling: nothing in the menu's code leads there)
 //   touch x y dx dy [x2 y2 dx2 dy2]         one or two fingers moving across the screen, for one frame
 //   quit
 // Each command is followed by one frame.
@@ -38,6 +39,9 @@ public class Shell
                 case "wait":
                     EngineHost.RunSeconds(float.Parse(arg, CultureInfo.InvariantCulture));
                     return true;
+                case "load":
+                    EngineHost.LoadScene(arg);
+                    break;
                 case "tap":
                     Tap(arg, value);
                     break;
@@ -52,7 +56,7 @@ public class Shell
                     Input.SetTouches();
                     return true;
                 default:
-                    throw new ArgumentException("unknown command '" + words[0] + "' (tap, set, wait, touch, quit)");
+                    throw new ArgumentException("unknown command '" + words[0] + "' (tap, set, wait, touch, load, quit)");
             }
         }
         catch (Exception e)
