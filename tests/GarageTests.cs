@@ -93,7 +93,8 @@ public class GarageTests
         Assert.Contains("[Canvas/FreeGold/panelRandom] shown", printed);
         Assert.Contains("[Canvas/FreeGold/panelTime] shown", printed);
         Assert.True(IconVideoFree.x);
-        Assert.Equal("20", Play.Find<FreeGold>().min.text);
+        // A 20-minute cooldown; the device's real uptime may tick a second meanwhile.
+        Assert.InRange(int.Parse(Play.Find<FreeGold>().min.text), 19, 20);
         FreeGold.PrizeVideo(1);
         FreeGold.PrizeVideo(3);
         Assert.Equal(4, ZPlayerPrefs.GetInt("Gold"));
