@@ -11,7 +11,7 @@ public class SaveLoadMenu : MonoBehaviour {
 
 	void Awake () {
 		GameObject save = GameObject.FindGameObjectWithTag ("CarSave");
-		string json = PlayerPrefs.GetString (Key ());
+		string json = PlayerPrefs.GetString (Key ("SaveCar_"));
 		if (save != null && json != "") {
 			JsonUtility.FromJsonOverwrite (json, save.GetComponent<SaveParametrs> ());
 		}
@@ -19,7 +19,7 @@ public class SaveLoadMenu : MonoBehaviour {
 
 	public void SaveCar () {
 		GameObject save = GameObject.FindGameObjectWithTag ("CarSave");
-		PlayerPrefs.SetString (Key (), JsonUtility.ToJson (save.GetComponent<SaveParametrs> ()));
+		PlayerPrefs.SetString (Key ("SaveCar_"), JsonUtility.ToJson (save.GetComponent<SaveParametrs> ()));
 		PlayerPrefs.Save ();
 	}
 
@@ -60,7 +60,7 @@ public class SaveLoadMenu : MonoBehaviour {
 				lines += JsonUtility.ToJson (saved) + "\n";
 			}
 		}
-		PlayerPrefs.SetString ("SaveVinils_" + PlayerPrefs.GetInt ("CurrentSlot"), lines);
+		PlayerPrefs.SetString (Key ("SaveVinils_"), lines);
 		PlayerPrefs.Save ();
 	}
 
@@ -73,7 +73,7 @@ public class SaveLoadMenu : MonoBehaviour {
 		yield return null;
 		GameObject car = GameObject.FindGameObjectWithTag ("Player");
 		ManagerVinils manager = GetComponent<ManagerVinils> ();
-		foreach (string line in PlayerPrefs.GetString ("SaveVinils_" + PlayerPrefs.GetInt ("CurrentSlot")).Split ('\n')) {
+		foreach (string line in PlayerPrefs.GetString (Key ("SaveVinils_")).Split ('\n')) {
 			if (line == "") {
 				continue;
 			}
@@ -98,7 +98,8 @@ public class SaveLoadMenu : MonoBehaviour {
 		}
 	}
 
-	string Key () {
-		return "SaveCar_" + PlayerPrefs.GetInt ("CurrentSlot");
+	// What is kept for the current slot.
+	string Key (string what) {
+		return what + PlayerPrefs.GetInt ("CurrentSlot");
 	}
 }
