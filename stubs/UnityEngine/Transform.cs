@@ -16,7 +16,9 @@ namespace UnityEngine
             set { SetParent(value); }
         }
 
-        public void SetParent(Transform newParent)
+        public void SetParent(Transform newParent) { SetParent(newParent, true); }
+
+        public void SetParent(Transform newParent, bool worldPositionStays)
         {
             Vector3 worldPos = position;
             Quaternion worldRot = rotation;
@@ -25,19 +27,10 @@ namespace UnityEngine
             parentTransform = newParent;
             if (newParent != null)
                 newParent.children.Add(this);
-            position = worldPos;
-            rotation = worldRot;
-        }
-
-        public void SetParent(Transform parent, bool worldPositionStays)
-        {
-            Vector3 keepPos = local;
-            Quaternion keepRot = localRot;
-            SetParent(parent);
-            if (!worldPositionStays)
+            if (worldPositionStays)
             {
-                local = keepPos;
-                localRot = keepRot;
+                position = worldPos;
+                rotation = worldRot;
             }
         }
 
