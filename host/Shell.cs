@@ -1,7 +1,7 @@
 // The player's touches as typed commands:
 //   tap [Object:]Component.Method [value]   what a button's onClick does: calls the public handler
 //   set Object value                        moves a slider, toggle, dropdown or input field on that object
-//   set Component.field value               sets a public field of a component (a picker's cursor, say)
+//   set Component.field value               moves a colour picker's cursor (HsvBoxSelector.cursorX/cursorY, HsvSliderPicker.pointner)
 //   wait seconds                            lets frames run
 //   load Scene                              loads a scene the game names (bowling: nothing in the menu's code leads there)
 //   touch x y dx dy [x2 y2 dx2 dy2]         one or two fingers moving across the screen, for one frame
@@ -100,9 +100,9 @@ public class Shell
         if (dot > 0 && GameObject.Find(target) == null)
         {
             Component c = Find(null, target.Substring(0, dot));
-            FieldInfo f = c.GetType().GetField(target.Substring(dot + 1));
+            FieldInfo f = c is HsvBoxSelector || c is HsvSliderPicker ? c.GetType().GetField(target.Substring(dot + 1), BindingFlags.Instance | BindingFlags.Public) : null;
             if (f == null)
-                throw new ArgumentException(c.GetType().Name + " has no public field " + target.Substring(dot + 1));
+                throw new ArgumentException("'" + target + "' is no colour picker cursor (HsvBoxSelector.cursorX/cursorY, HsvSliderPicker.pointner)");
             f.SetValue(c, Convert.ChangeType(value, f.FieldType, CultureInfo.InvariantCulture));
             return;
         }

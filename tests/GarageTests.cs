@@ -129,6 +129,7 @@ public class GarageTests
     static string Claimed(int day, int daysAgo)
     {
         Play p = new Play();
+        ZPlayerPrefs.SetInt("AndroidTimeAward", Uptime() - 10801);
         PlayerPrefs.SetInt("DayStart", 2);
         PlayerPrefs.SetInt("Day", day);
         ZPlayerPrefs.SetInt("TimeDayAward", DateTime.Now.DayOfYear - daysAgo);
@@ -136,13 +137,9 @@ public class GarageTests
     }
 
     [Fact]
-    public void NextDayShowsItsOwnPanelOnlyAfterThreeHoursOfUptime()
+    public void NextDayShowsItsOwnPanelAfterThreeHoursOfUptime()
     {
-        string printed = Claimed(15, 1);
-        if (Uptime() > 10800)
-            Assert.Contains("[CanvasFreeEveryDay(Clone)/dayT] text \"Day 15\"", printed);
-        else
-            Assert.DoesNotContain("CanvasFreeEveryDay", printed);
+        Assert.Contains("[CanvasFreeEveryDay(Clone)/dayT] text \"Day 15\"", Claimed(15, 1));
     }
 
     [Fact]

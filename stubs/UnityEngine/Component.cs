@@ -61,14 +61,8 @@ namespace UnityEngine
 
         public Coroutine StartCoroutine(IEnumerator routine) { return EngineHost.StartCoroutine(this, routine); }
 
-        public void StopAllCoroutines() { EngineHost.StopCoroutines(this); }
-
         /// <summary>Calls the method of that name (private too) after time seconds of scaled time.</summary>
         public void Invoke(string methodName, float time) { EngineHost.Invoke(this, methodName, time); }
-
-        public void CancelInvoke() { EngineHost.CancelInvoke(this, null); }
-
-        public void CancelInvoke(string methodName) { EngineHost.CancelInvoke(this, methodName); }
 
         public static void print(object message) { Console.Error.WriteLine(message); }
     }

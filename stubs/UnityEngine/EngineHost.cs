@@ -457,11 +457,6 @@ namespace UnityEngine
             invokes.Add(new Delayed { owner = mb, method = m, at = Time.time + delay });
         }
 
-        internal static void CancelInvoke(MonoBehaviour mb, string name)
-        {
-            invokes.RemoveAll(d => d.owner == mb && (name == null || d.method.Name == name));
-        }
-
         internal static Coroutine StartCoroutine(MonoBehaviour mb, IEnumerator routine)
         {
             Routine r = new Routine { owner = mb, handle = new Coroutine() };

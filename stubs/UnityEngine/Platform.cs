@@ -84,13 +84,8 @@ namespace UnityEngine
 
     public static class QualitySettings
     {
-        static int level;
-
-        public static int GetQualityLevel() { return level; }
-
         public static void SetQualityLevel(int index)
         {
-            level = index;
             EngineHost.Effect("quality level: " + index);
         }
     }
@@ -115,31 +110,22 @@ namespace UnityEngine
     public static class Input
     {
         static Touch[] current = new Touch[0];
-        static readonly HashSet<string> held = new HashSet<string>();
 
         public static int touchCount { get { return current.Length; } }
         public static Touch[] touches { get { return (Touch[])current.Clone(); } }
 
         public static Touch GetTouch(int index) { return current[index]; }
-        public static bool GetKey(string name) { return held.Contains(name); }
+        // No keyboard on the device.
+        public static bool GetKey(string name) { return false; }
 
-        // Stand-in controls for the host: the fingers on the screen and the keys held down.
+        // Stand-in control for the host: the fingers on the screen.
         public static void SetTouches(params Touch[] t) { current = (Touch[])t.Clone(); }
-
-        public static void SetKey(string key, bool down)
-        {
-            if (down) held.Add(key);
-            else held.Remove(key);
-        }
     }
 
     // The player log goes to standard error.
     public static class Debug
     {
         public static void Log(object message) { Console.Error.WriteLine(message ?? "Null"); }
-        public static void LogWarning(object message) { Log(message); }
-        public static void LogError(object message) { Log(message); }
-        public static void LogException(Exception exception) { Log(exception); }
         public static void DrawLine(Vector3 start, Vector3 end, Color color) { }
     }
 

@@ -25,11 +25,6 @@ namespace UnityEngine
         public static void SetFloat(string key, float value) { Set(key, value); }
         public static void SetString(string key, string value) { Set(key, value ?? ""); }
 
-        public static bool HasKey(string key)
-        {
-            lock (gate) return Store().ContainsKey(key);
-        }
-
         public static void DeleteAll()
         {
             lock (gate)

@@ -22,10 +22,10 @@ namespace UnityEngine
             public readonly List<string> lines = new List<string>();
         }
 
-        /// <summary>The folder that stands for Assets/Resources: UNITY_RESOURCES, else Resources beside the program.</summary>
+        /// <summary>The folder that stands for Assets/Resources: Resources beside the program.</summary>
         public static string Folder
         {
-            get { return Environment.GetEnvironmentVariable("UNITY_RESOURCES") ?? Path.Combine(AppContext.BaseDirectory, "Resources"); }
+            get { return Path.Combine(AppContext.BaseDirectory, "Resources"); }
         }
 
         public static Object Load(string path) { return Load(path, typeof(Object)); }
