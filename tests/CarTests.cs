@@ -75,6 +75,10 @@ public class CarTests
         Assert.Contains("[ManagerScene/rating] text \"2200\"", installed);
         Assert.Equal(2200, ZPlayerPrefs.GetInt("WoodCar_1"));
         Assert.Equal(2200f / 14200, Play.Find<CarRpLvl>().bar.fillAmount);
+        // The next stage costs more than the 500 left: no install button.
+        string tooDear = p.Run("tap Nitrous.Button2");
+        Assert.Contains("[Nitrous/notMoney] shown", tooDear);
+        Assert.DoesNotContain("instalButton] shown", tooDear);
 
         Restart();
         Assert.Equal(1, Saves.n2o_1);
@@ -104,16 +108,6 @@ public class CarTests
 
         p.Run("tap CoolingManager.GreatCar", "wait 0.1");
         Assert.Equal(1000, Play.Find<CoolingManager>().moneySale);
-    }
-
-    [Fact]
-    public void NotEnoughMoney_ShowsPanelAndKeepsInstallHidden()
-    {
-        Play p = Garage(money: 1499, rp: 300);
-        p.Run("tap Nitrous.GreatCar", "wait 0.1");
-        string shown = p.Run("tap Nitrous.Button1");
-        Assert.Contains("[Nitrous/notMoney] shown", shown);
-        Assert.DoesNotContain("instalButton] shown", shown);
     }
 
     [Fact]
