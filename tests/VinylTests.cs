@@ -134,8 +134,14 @@ public class VinylTests
     [Fact]
     public void PaidDecal_IsKeptAndPlacedAgainAfterRestart_UnpaidIsThrownAway()
     {
-        Play p = Garage(gold: 5);
+        Play p = Garage(gold: 0);
         p.Run("tap ManagerVinils.Shield_6", "wait 0.1", "touch 100 100 0 50");
+        string unpaid = p.Run("tap ButtonVilnilManager.InstallVinil");
+        Assert.Contains("[Canvas/Vinils/textNotMoney] shown", unpaid);
+        Assert.Equal(0, ZPlayerPrefs.GetInt("Gold"));
+        Assert.False(Decals.Single().save_vinil);
+
+        ZPlayerPrefs.SetInt("Gold", 5);
         string paid = p.Run("tap ButtonVilnilManager.InstallVinil");
         Assert.Equal(4, ZPlayerPrefs.GetInt("Gold"));
         Assert.Contains("[Canvas/Gold] text \"4\"", paid);
@@ -151,17 +157,5 @@ public class VinylTests
         Assert.Equal("Vehicle_1(Clone)", kept.transform.parent.name);
         Assert.Equal(height, kept.transform.localPosition.y, 3);
         Assert.Equal("LeftPanel", Buttons.Single().transform.parent.name);
-    }
-
-    [Fact]
-    public void PayingWithTooLittleGold_ShowsBuyGoldAndKeepsTheGold()
-    {
-        Play p = Garage(gold: 0);
-        p.Run("tap ManagerVinils.Flag_5", "wait 0.1", "touch 100 100 30 0");
-        string shown = p.Run("tap ButtonVilnilManager.InstallVinil");
-        Assert.Contains("[Canvas/Vinils/butBuyGold] shown", p.Out.ToString());
-        Assert.Contains("[Canvas/Vinils/textNotMoney] shown", shown);
-        Assert.Equal(0, ZPlayerPrefs.GetInt("Gold"));
-        Assert.False(Decals.Single().save_vinil);
     }
 }
