@@ -6,8 +6,11 @@ using UnityEngine;
 public class ExchausManager : MonoBehaviour {
 
 	public int instalExhaus;
+	public GameObject[] exhaus;
 
 	public void _start () {
-		EngineHost.Show (this, "exhaust " + instalExhaus);
+		for (int i = 0; i < exhaus.Length; i++) {
+			exhaus [i].SetActive (i == instalExhaus);
+		}
 	}
 }

@@ -6,8 +6,11 @@ using UnityEngine;
 public class FrontBumperManager : MonoBehaviour {
 
 	public int instalFrontBumper;
+	public GameObject[] frontBumper;
 
 	public void _start () {
-		EngineHost.Show (this, "front bumper " + instalFrontBumper);
+		for (int i = 0; i < frontBumper.Length; i++) {
+			frontBumper [i].SetActive (i == instalFrontBumper);
+		}
 	}
 }

@@ -6,8 +6,11 @@ using UnityEngine;
 public class HoodManager : MonoBehaviour {
 
 	public int instalHood;
+	public GameObject[] hood;
 
 	public void _start () {
-		EngineHost.Show (this, "hood " + instalHood);
+		for (int i = 0; i < hood.Length; i++) {
+			hood [i].SetActive (i == instalHood);
+		}
 	}
 }

@@ -9,8 +9,9 @@ public class ManagerWindow : MonoBehaviour {
 	public float red;
 	public float green;
 	public float blue;
+	public Renderer window;
 
 	public void WindowUpdate () {
-		EngineHost.Show (this, windowColor ? "windows tinted " + new Color (red, green, blue, 1) : "windows clear");
+		window.material.color = windowColor ? new Color (red, green, blue, 1) : Color.clear;
 	}
 }

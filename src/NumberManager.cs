@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.UI;
 
 /// <summary>
 /// Shows the text of the car's number plate.
@@ -6,8 +7,9 @@ using UnityEngine;
 public class NumberManager : MonoBehaviour {
 
 	public string numberName;
+	public Text number;
 
 	public void _start () {
-		EngineHost.Show (this, "number plate " + numberName);
+		number.text = numberName;
 	}
 }

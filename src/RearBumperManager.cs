@@ -6,8 +6,11 @@ using UnityEngine;
 public class RearBumperManager : MonoBehaviour {
 
 	public int instalRearBumper;
+	public GameObject[] rearBumper;
 
 	public void _start () {
-		EngineHost.Show (this, "rear bumper " + instalRearBumper);
+		for (int i = 0; i < rearBumper.Length; i++) {
+			rearBumper [i].SetActive (i == instalRearBumper);
+		}
 	}
 }

@@ -6,8 +6,11 @@ using UnityEngine;
 public class SkirtManager : MonoBehaviour {
 
 	public int instalSkirt;
+	public GameObject[] skirt;
 
 	public void _start () {
-		EngineHost.Show (this, "skirt " + instalSkirt);
+		for (int i = 0; i < skirt.Length; i++) {
+			skirt [i].SetActive (i == instalSkirt);
+		}
 	}
 }

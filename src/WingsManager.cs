@@ -11,12 +11,13 @@ public class WingsManager : MonoBehaviour {
 	public float red;
 	public float green;
 	public float blue;
+	public Renderer[] wing;
 
 	public void _start () {
 		WingsUpdate ();
 	}
 
 	public void WingsUpdate () {
-		EngineHost.Show (this, "wing " + instalWing + " material " + material + " " + new Color (red, green, blue, 1));
+		WheelManager.Fit (wing, instalWing, material, new Color (red, green, blue, 1));
 	}
 }

@@ -39,16 +39,17 @@ public class CarTests
     {
         Garage();
         Saves.hood = 2;
+        Saves.frontBumper = 1;
         Saves.wheel = 3;
         Saves.wheelRed = 1;
         Saves.number = "RACER";
         Play.Find<SaveLoadMenu>().SaveCar();
 
         string shown = Restart().Out.ToString();
-        Assert.Contains("[Vehicle_1(Clone)] wheels 3 material 0 RGBA(1.000, 0.596, 0.596, 1.000)", shown);
-        Assert.Contains("[Vehicle_1(Clone)] number plate RACER", shown);
-        // SaveParametrs fits the hood, and FindButtonStyling shows it again.
-        Assert.Equal(2, shown.Split("[Vehicle_1(Clone)] hood 2").Length - 1);
+        Assert.Contains("[Vehicle_1(Clone)/hood_0] hidden\n[Vehicle_1(Clone)/hood_2] shown", shown);
+        Assert.Contains("[Vehicle_1(Clone)/frontBumper_0] hidden\n[Vehicle_1(Clone)/frontBumper_1] shown", shown);
+        Assert.Contains("[Vehicle_1(Clone)/disk_3] shown\n[Vehicle_1(Clone)/disk_3] material bodyMettalic\n[Vehicle_1(Clone)/disk_3] colour RGBA(1.000, 0.596, 0.596, 1.000)", shown);
+        Assert.Contains("[Vehicle_1(Clone)/number] text \"RACER\"", shown);
     }
 
     [Fact]
@@ -191,10 +192,11 @@ public class CarTests
         Play p = Garage();
         Saves.bodyRed = 1;
         Saves.bodyMaterial = 1;
+        Saves.wheel = 0;
         Saves.wheelBlue = 0;
         string painted = p.Run("tap SaveParametrs.Body", "tap BodyManager.BodyUpdate", "tap SaveParametrs.Wheel", "tap WheelManager._start");
-        Assert.Contains("[Vehicle_1(Clone)/body] paint bodyMatt RGBA(1.000, 0.000, 0.000, 1.000)", painted);
-        Assert.Contains("wheels -1 material 0 RGBA(0.596, 0.596, 0.000, 1.000)", painted);
+        Assert.Contains("[Vehicle_1(Clone)/body/rendrer] material bodyMatt\n[Vehicle_1(Clone)/body/rendrer] colour RGBA(1.000, 0.000, 0.000, 1.000)", painted);
+        Assert.Contains("[Vehicle_1(Clone)/disk_0] colour RGBA(0.596, 0.596, 0.000, 1.000)", painted);
     }
 
     [Fact]

@@ -383,7 +383,7 @@ namespace UnityEngine
 
         static readonly System.Runtime.CompilerServices.ConditionalWeakTable<GameObject, object> placeholders = new System.Runtime.CompilerServices.ConditionalWeakTable<GameObject, object>();
 
-        static Object Placeholder(Type t, string name, Component owner)
+        internal static Object Placeholder(Type t, string name, Component owner)
         {
             if (t == typeof(GameObject) || typeof(Component).IsAssignableFrom(t))
             {

@@ -1,5 +1,5 @@
-// Stand-in for the Unity engine: rendering holds the values set on it and draws nothing. A texture encodes as a
-// real PNG of a blank (black) image of its size.
+// Stand-in for the Unity engine: rendering holds the values set on it and draws nothing; a renderer prints its
+// material and colour changes. A texture encodes as a real PNG of a blank (black) image of its size.
 using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
@@ -19,8 +19,19 @@ namespace UnityEngine
         readonly Dictionary<string, Color> colors = new Dictionary<string, Color>();
         readonly Dictionary<string, Texture> textures = new Dictionary<string, Texture>();
 
+        // The renderer that holds this copy, which prints its colour changes.
+        internal Renderer owner;
+
         Material() { }
         public Material(Shader shader) { this.shader = shader; }
+
+        public Material(Material source)
+        {
+            name = source.name;
+            shader = source.shader;
+            colors = new Dictionary<string, Color>(source.colors);
+            textures = new Dictionary<string, Texture>(source.textures);
+        }
 
         public Shader shader { get; set; }
 
@@ -30,13 +41,50 @@ namespace UnityEngine
             set { SetColor("_Color", value); }
         }
 
-        public void SetColor(string name, Color value) { colors[name] = value; }
+        public void SetColor(string name, Color value)
+        {
+            colors[name] = value;
+            if (owner != null && name == "_Color")
+                owner.ShowColor(value);
+        }
         public void SetTexture(string name, Texture value) { textures[name] = value; }
     }
 
     public class Renderer : Component
     {
-        public Material material { get; set; }
+        // A renderer in a scene file has its material set.
+        Material m_Material = new Material(Shader.Find("Standard")) { name = "Default-Material" };
+        string shownMaterial;
+        Color shownColor;
+
+        // As in Unity, reading material gives this renderer its own copy. What the player sees is printed
+        // when it changes: the material assigned, then its colour.
+        public Material material
+        {
+            get
+            {
+                if (m_Material != null && m_Material.owner != this)
+                    m_Material = new Material(m_Material) { owner = this };
+                return m_Material;
+            }
+            set
+            {
+                m_Material = value;
+                if (value != null && value.name != shownMaterial)
+                {
+                    shownMaterial = value.name;
+                    EngineHost.Show(this, "material " + value.name);
+                }
+            }
+        }
+
+        internal void ShowColor(Color value)
+        {
+            if (value == shownColor)
+                return;
+            shownColor = value;
+            EngineHost.Show(this, "colour " + value);
+        }
     }
 
     public sealed class Projector : Behaviour

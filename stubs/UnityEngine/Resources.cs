@@ -85,7 +85,8 @@ namespace UnityEngine
         }
 
         /// <summary>Reads the prefab list: "[path]" (a * matches any text) then lines "tag T", "add A B",
-        /// "set Component.field value" (arrays: values split by commas) and "child name: A B".</summary>
+        /// "set Component.field value" (arrays: values split by commas; an engine object is the prefab's child of
+        /// that name), "child name: A B" and "hide name name" (children that start inactive).</summary>
         static List<Entry> ReadList()
         {
             List<Entry> list = new List<Entry>();
@@ -131,25 +132,31 @@ namespace UnityEngine
                     int dot = target[0].IndexOf('.');
                     Component c = prefab.GetComponent(ComponentType(target[0].Substring(0, dot)));
                     FieldInfo f = c.GetType().GetField(target[0].Substring(dot + 1), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-                    f.SetValue(c, Parse(f.FieldType, target.Length > 1 ? target[1] : ""));
+                    f.SetValue(c, Parse(f.FieldType, target.Length > 1 ? target[1] : "", c));
+                    break;
+                case "hide":
+                    foreach (string name in rest.Split(' ', StringSplitOptions.RemoveEmptyEntries))
+                        prefab.transform.Find(name).gameObject.SetActive(false);
                     break;
                 default:
                     throw new FormatException("Prefab list: unknown line '" + line + "'");
             }
         }
 
-        static object Parse(Type type, string text)
+        static object Parse(Type type, string text, Component owner)
         {
             if (type.IsArray)
             {
                 string[] items = text.Split(',', StringSplitOptions.RemoveEmptyEntries);
                 Array a = Array.CreateInstance(type.GetElementType(), items.Length);
                 for (int i = 0; i < items.Length; i++)
-                    a.SetValue(Parse(type.GetElementType(), items[i].Trim()), i);
+                    a.SetValue(Parse(type.GetElementType(), items[i].Trim(), owner), i);
                 return a;
             }
             if (type.IsEnum)
                 return Enum.Parse(type, text);
+            if (typeof(Object).IsAssignableFrom(type))
+                return EngineHost.Placeholder(type, text, owner);
             return Convert.ChangeType(text, type, CultureInfo.InvariantCulture);
         }
 
