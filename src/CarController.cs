@@ -4,6 +4,8 @@ using System.Collections;
 /// <summary>
 /// The car's drivetrain: gear ratios, steering and nitro come from the car's SaveParametrs, the
 /// suspension values go to the wheel colliders, and rpm and speed follow the wheels and the gear.
+/// From the start signal the engine's torque goes through the gear to the wheels, with the nitro's push
+/// while a nitro burns.
 /// </summary>
 public class CarController : MonoBehaviour {
 
@@ -28,9 +30,11 @@ public class CarController : MonoBehaviour {
 
 	SaveParametrs saves;
 	Rigidbody rb;
+	ControlCar controlCar;
 
 	void Start () {
 		rb = GetComponent<Rigidbody> ();
+		controlCar = GetComponent<ControlCar> ();
 		saves = GetComponentInChildren<SaveParametrs> ();
 		if (saves != null) {
 			// The prefab's ratios are the car's stock gears.
@@ -93,7 +97,14 @@ public class CarController : MonoBehaviour {
 		if (rpm > powerRpm + 1500) {
 			redZ = 1;
 		}
-		// The torque peaks at powerRpm.
-		engineTorq = maxTorq * Mathf.Clamp (1 - Mathf.Abs (rpm - powerRpm) / (2 * powerRpm), 0, 1);
+		// The torque peaks at powerRpm; at the limit, twice powerRpm, there is none.
+		engineTorq = rpm < 2 * powerRpm ? maxTorq * Mathf.Clamp (1 - Mathf.Abs (rpm - powerRpm) / (2 * powerRpm), 0, 1) : 0;
+		float torque = 0;
+		if (StartTelemetry.startRace) {
+			torque = (engineTorq + (controlCar.n2o_2 ? 0 : n2oPower)) * gear;
+		}
+		for (int i = 0; i < wheelCol.Length; i++) {
+			wheelCol [i].motorTorque = torque;
+		}
 	}
 }

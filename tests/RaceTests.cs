@@ -136,27 +136,30 @@ public class RaceTests
     }
 
     [Fact]
-    public void AiOpponent_ShiftsAtTheSignalThenByRpmPushesNitroAndCapsSteering()
+    public void AiOpponent_DrivesFromTheSignalShiftsByRpmPushesNitroAndCapsSteering()
     {
         Play p = Race("LoadBridge", 1);
         Assert.Equal(2, All<AiEnemy>().Length);
         AiEnemy ai = Play.Find<AiEnemy>();
         CarController car = ai.GetComponent<CarController>();
         ControlCar control = ai.GetComponent<ControlCar>();
-        car.enabled = false;
-        car.rpm = car.powerRpm;
-        StartTelemetry.startRace = true;
+        CarController player = GameObject.FindGameObjectWithTag("Player").GetComponent<CarController>();
+        p.Run("wait 3.8");
+        Assert.Equal(0, car.wheelCol[0].motorTorque);
         p.Run("wait 0.5");
         Assert.Equal(1, car.currentGear);
-        car.rpm = car.powerRpm + 700;
-        p.Run("wait 0.02");
-        Assert.Equal(2, car.currentGear);
-
-        car.currentGear = 4;
-        car.rpm = car.powerRpm;
-        p.Run("wait 0.5");
-        Assert.InRange(car.n2oTime, 2, 2.6f);
+        Assert.True(car.wheelCol[0].motorTorque > 0 && car.speedRb > 0 && car.transform.position.z > 0);
+        // Shifts past powerRpm + 600: fourth gear about 10 s after the signal, with its nitro burning.
+        p.Run("wait 10");
+        Assert.Equal(4, car.currentGear);
+        Assert.InRange(car.n2oTime, 0, 2.9f);
         Assert.False(control.n2o_2);
+        Assert.InRange(car.speedRb, 150, 200);
+        // The player, still in neutral, stands.
+        Assert.Equal(0, player.speedRb);
+        Assert.Equal(player.idleRpm, player.rpm);
+
+        car.enabled = false;
         car.speedRb = 130;
         car.engineTorq = 600;
         p.Run("wait 0.02");

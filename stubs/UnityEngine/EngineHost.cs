@@ -574,6 +574,7 @@ namespace UnityEngine
             Time.Advance(FrameStep);
             RunStarts();
             // One physics step a frame, after Start and before Update, as Unity orders them.
+            Physics.Step(Time.deltaTime);
             fixedStep = true;
             ResumeRoutines();
             fixedStep = false;
