@@ -15,6 +15,8 @@ public static partial class Scenes
         return EngineHost.SceneObjects().Select(go => go.GetComponent<T>()).FirstOrDefault(c => c != null);
     }
 
+    const float RoadLength = 1000;
+
     static Vector3 Lane(int lane, float z)
     {
         return new Vector3((lane - 2.5f) * 3.5f, 0, z);
@@ -87,9 +89,13 @@ public static partial class Scenes
         RaceCamera();
 
         Transform canvas = Obj("Canvas").transform;
-        Make("PanelRace", canvas, typeof(PanelRaceBut));
+        PanelRaceBut panel = Make("PanelRace", canvas, typeof(PanelRaceBut)).GetComponent<PanelRaceBut>();
         GameObject statistic = Make("RaceStatistic", canvas, typeof(RaceStatistic), typeof(VideoRestart));
         statistic.GetComponent<RaceStatistic>().nameMap = EngineHost.CurrentScene;
+        statistic.GetComponent<RaceStatistic>().panel = panel;
+        // The finish at the end of the road.
+        statistic.GetComponent<RaceStatistic>().finish = Make("Finish", null).transform;
+        statistic.GetComponent<RaceStatistic>().finish.position = Lane(2, RoadLength);
         VideoRestart restart = statistic.GetComponent<VideoRestart>();
         HiddenParts(statistic, "buttonRestart");
         PanelRepair repair = Shut(Make("PanelRepair", canvas, typeof(PanelRepair))).GetComponent<PanelRepair>();

@@ -118,6 +118,67 @@ public class RaceTests
         Assert.False(Sponsor(new Play(), 0).buttonRace[0].interactable);
     }
 
+    /// <summary>Drives the player's car to the finish as a player would: out of neutral at the start,
+    /// then a typed shift each time the rpm passes shiftRpm. Returns what the race printed.</summary>
+    static string Drive(Play p, float shiftRpm)
+    {
+        CarController car = GameObject.FindGameObjectWithTag("Player").GetComponent<CarController>();
+        string seen = p.Run("tap Vehicle_1(Clone):ControlCar.GearUp", "wait 4");
+        for (int i = 0; i < 600 && !seen.Contains("PanelRace/position"); i++)
+            seen += p.Run(car.rpm > shiftRpm ? "tap Vehicle_1(Clone):ControlCar.GearUp" : "wait 0.1");
+        return seen;
+    }
+
+    [Fact]
+    public void FreeRace_WonByShiftingUpPaysTheWinCountsThePlaceAndTakesARepairBar()
+    {
+        Play p = new Play();
+        PlayerPrefs.SetInt("CurrentSlot", 1);
+        PlayerPrefs.SetInt("KeyBar_slot_1", 10);
+        ZPlayerPrefs.SetInt("Money", 1000);
+        p.Start().Run("wait 1", "set bet 300", "tap RandomStartRace.StartRaceCity", "wait 2.5");
+        Assert.Equal(RandomStartRace.money + 300, RaceManager.cashMoney);
+        int win = RaceManager.cashMoney;
+        Assert.Contains("[Canvas/PanelRace/position] text \"1\"", Drive(p, 7000));
+        Assert.Contains("> scene LoadMenu", p.Run("wait 3.1"));
+        Assert.Equal(1000 + win, ZPlayerPrefs.GetInt("Money"));
+        Assert.Equal(9, PlayerPrefs.GetInt("KeyBar_slot_1"));
+        Statistics statistics = Play.Find<Statistics>();
+        Assert.Equal("1", statistics.allRace.text);
+        Assert.Equal("1", statistics.positionText[0].text);
+        Assert.Equal("0", statistics.engineBlownText.text);
+        Assert.Empty(EngineHost.Exceptions);
+    }
+
+    [Fact]
+    public void FreeRace_LostInFirstGearTakesTheBetAndCountsTheBlownEngine()
+    {
+        SponsorshipRace.sponsorship = false;
+        RaceManager.loseMoney = 300;
+        Play p = Race("LoadCity");
+        ZPlayerPrefs.SetInt("Money", 1000);
+        Assert.Contains("[Canvas/PanelRace/position] text \"2\"", Drive(p, float.MaxValue));
+        Assert.Equal(700, ZPlayerPrefs.GetInt("Money"));
+        Assert.Equal(1, PlayerPrefs.GetInt("StatisticPositionSecond"));
+        Assert.Equal(1, PlayerPrefs.GetInt("StatisticBlownEngine"));
+        Assert.Equal(4, PlayerPrefs.GetInt("KeyBar_slot_1"));
+    }
+
+    [Fact]
+    public void Sponsorship_RaceWonMarksItsSlotCompletedBackInTheGarage()
+    {
+        Play p = new Play();
+        ZPlayerPrefs.SetInt("Money", 1000);
+        Sponsor(p, 4);
+        p.Run("tap SponsorshipRace.Engine_1_Start", "wait 2");
+        Assert.Contains("[Canvas/PanelRace/position] text \"1\"", Drive(p, 7000));
+        Assert.True(SponsorshipRace.sponsorshipWin);
+        Assert.Equal(1000, ZPlayerPrefs.GetInt("Money"));
+        p.Run("wait 3.1", "wait 1", "tap SponsorshipRace.OpenPanel", "tap SponsorshipRace.OpenEnginePanel");
+        Assert.True(Play.Find<SponsorshipRace>().engineComplited[0].activeSelf);
+        Assert.False(Play.Find<SponsorshipRace>().engineButton[0].activeSelf);
+    }
+
     [Fact]
     public void RaceScene_StartsOutOfTheGarageSpawnsTheCityAndGivesTheStartSignal()
     {
