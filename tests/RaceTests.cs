@@ -83,6 +83,7 @@ public class RaceTests
         p.Start();
         p.Run("wait 3.1");
         Assert.Equal("MediumRaceTut", Play.Find<TutLvlCar>()._name);
+        Assert.StartsWith("Medium rivals beaten!", Play.Find<TutLvlCar>().text.text);
         Assert.True(Play.Find<RandomStartRace>().en_3.activeSelf);
     }
 
