@@ -83,6 +83,7 @@ public class RaceTests
         p.Start();
         p.Run("wait 3.1");
         Assert.Equal("MediumRaceTut", Play.Find<TutLvlCar>()._name);
+        Assert.StartsWith("Medium rivals beaten!", Play.Find<TutLvlCar>().text.text);
         Assert.True(Play.Find<RandomStartRace>().en_3.activeSelf);
     }
 
@@ -118,6 +119,67 @@ public class RaceTests
         Assert.False(Sponsor(new Play(), 0).buttonRace[0].interactable);
     }
 
+    /// <summary>Drives the player's car to the finish as a player would: out of neutral at the start,
+    /// then a typed shift each time the rpm passes shiftRpm. Returns what the race printed.</summary>
+    static string Drive(Play p, float shiftRpm)
+    {
+        CarController car = GameObject.FindGameObjectWithTag("Player").GetComponent<CarController>();
+        string seen = p.Run("tap Vehicle_1(Clone):ControlCar.GearUp", "wait 4");
+        for (int i = 0; i < 600 && !seen.Contains("PanelRace/position"); i++)
+            seen += p.Run(car.rpm > shiftRpm ? "tap Vehicle_1(Clone):ControlCar.GearUp" : "wait 0.1");
+        return seen;
+    }
+
+    [Fact]
+    public void FreeRace_WonByShiftingUpPaysTheWinCountsThePlaceAndTakesARepairBar()
+    {
+        Play p = new Play();
+        PlayerPrefs.SetInt("CurrentSlot", 1);
+        PlayerPrefs.SetInt("KeyBar_slot_1", 10);
+        ZPlayerPrefs.SetInt("Money", 1000);
+        p.Start().Run("wait 1", "set bet 300", "tap RandomStartRace.StartRaceCity", "wait 2.5");
+        Assert.Equal(RandomStartRace.money + 300, RaceManager.cashMoney);
+        int win = RaceManager.cashMoney;
+        Assert.Contains("[Canvas/PanelRace/position] text \"1\"", Drive(p, 7000));
+        Assert.Contains("> scene LoadMenu", p.Run("wait 3.1"));
+        Assert.Equal(1000 + win, ZPlayerPrefs.GetInt("Money"));
+        Assert.Equal(9, PlayerPrefs.GetInt("KeyBar_slot_1"));
+        Statistics statistics = Play.Find<Statistics>();
+        Assert.Equal("1", statistics.allRace.text);
+        Assert.Equal("1", statistics.positionText[0].text);
+        Assert.Equal("0", statistics.engineBlownText.text);
+        Assert.Empty(EngineHost.Exceptions);
+    }
+
+    [Fact]
+    public void FreeRace_LostInFirstGearTakesTheBetAndCountsTheBlownEngine()
+    {
+        SponsorshipRace.sponsorship = false;
+        RaceManager.loseMoney = 300;
+        Play p = Race("LoadCity");
+        ZPlayerPrefs.SetInt("Money", 1000);
+        Assert.Contains("[Canvas/PanelRace/position] text \"2\"", Drive(p, float.MaxValue));
+        Assert.Equal(700, ZPlayerPrefs.GetInt("Money"));
+        Assert.Equal(1, PlayerPrefs.GetInt("StatisticPositionSecond"));
+        Assert.Equal(1, PlayerPrefs.GetInt("StatisticBlownEngine"));
+        Assert.Equal(4, PlayerPrefs.GetInt("KeyBar_slot_1"));
+    }
+
+    [Fact]
+    public void Sponsorship_RaceWonMarksItsSlotCompletedBackInTheGarage()
+    {
+        Play p = new Play();
+        ZPlayerPrefs.SetInt("Money", 1000);
+        Sponsor(p, 4);
+        p.Run("tap SponsorshipRace.Engine_1_Start", "wait 2");
+        Assert.Contains("[Canvas/PanelRace/position] text \"1\"", Drive(p, 7000));
+        Assert.True(SponsorshipRace.sponsorshipWin);
+        Assert.Equal(1000, ZPlayerPrefs.GetInt("Money"));
+        p.Run("wait 3.1", "wait 1", "tap SponsorshipRace.OpenPanel", "tap SponsorshipRace.OpenEnginePanel");
+        Assert.True(Play.Find<SponsorshipRace>().engineComplited[0].activeSelf);
+        Assert.False(Play.Find<SponsorshipRace>().engineButton[0].activeSelf);
+    }
+
     [Fact]
     public void RaceScene_StartsOutOfTheGarageSpawnsTheCityAndGivesTheStartSignal()
     {
@@ -136,27 +198,30 @@ public class RaceTests
     }
 
     [Fact]
-    public void AiOpponent_ShiftsAtTheSignalThenByRpmPushesNitroAndCapsSteering()
+    public void AiOpponent_DrivesFromTheSignalShiftsByRpmPushesNitroAndCapsSteering()
     {
         Play p = Race("LoadBridge", 1);
         Assert.Equal(2, All<AiEnemy>().Length);
         AiEnemy ai = Play.Find<AiEnemy>();
         CarController car = ai.GetComponent<CarController>();
         ControlCar control = ai.GetComponent<ControlCar>();
-        car.enabled = false;
-        car.rpm = car.powerRpm;
-        StartTelemetry.startRace = true;
+        CarController player = GameObject.FindGameObjectWithTag("Player").GetComponent<CarController>();
+        p.Run("wait 3.8");
+        Assert.Equal(0, car.wheelCol[0].motorTorque);
         p.Run("wait 0.5");
         Assert.Equal(1, car.currentGear);
-        car.rpm = car.powerRpm + 700;
-        p.Run("wait 0.02");
-        Assert.Equal(2, car.currentGear);
-
-        car.currentGear = 4;
-        car.rpm = car.powerRpm;
-        p.Run("wait 0.5");
-        Assert.InRange(car.n2oTime, 2, 2.6f);
+        Assert.True(car.wheelCol[0].motorTorque > 0 && car.speedRb > 0 && car.transform.position.z > 0);
+        // Shifts past powerRpm + 600: fourth gear about 10 s after the signal, with its nitro burning.
+        p.Run("wait 10");
+        Assert.Equal(4, car.currentGear);
+        Assert.InRange(car.n2oTime, 0, 2.9f);
         Assert.False(control.n2o_2);
+        Assert.InRange(car.speedRb, 150, 200);
+        // The player, still in neutral, stands.
+        Assert.Equal(0, player.speedRb);
+        Assert.Equal(player.idleRpm, player.rpm);
+
+        car.enabled = false;
         car.speedRb = 130;
         car.engineTorq = 600;
         p.Run("wait 0.02");
