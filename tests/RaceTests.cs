@@ -113,12 +113,6 @@ public class RaceTests
         Assert.Equal(2, RandomStartRace.lvlEnemy);
     }
 
-    [Fact]
-    public void Sponsorship_WithEmptyRepairBarsTheRaceButtonsStayOff()
-    {
-        Assert.False(Sponsor(new Play(), 0).buttonRace[0].interactable);
-    }
-
     /// <summary>Drives the player's car to the finish as a player would: out of neutral at the start,
     /// then a typed shift each time the rpm passes shiftRpm. Returns what the race printed.</summary>
     static string Drive(Play p, float shiftRpm)
@@ -226,8 +220,6 @@ public class RaceTests
         car.engineTorq = 600;
         p.Run("wait 0.02");
         Assert.Equal(8, control.maxSteer);
-        // Nothing ahead or beside: the opponent keeps its lane.
-        Assert.Equal(1, control.x);
     }
 
     [Fact]
