@@ -40,7 +40,8 @@ public static partial class Scenes
         Make("Sponsorship", canvas, typeof(SponsorshipRace));
 
         // Repair: the garage's panel and video refresh the repair bar, the my-race ones the race buttons.
-        // The panels start closed (a button opens them), so their videos take the ad callbacks only then.
+        // The panels start closed (a button opens them); the garage's video runs from the start and sets up
+        // the rewarded ads, the my-race one takes the ad callbacks when its panel opens.
         PanelRepair repair = Shut(Make("PanelRepair", canvas, typeof(PanelRepair))).GetComponent<PanelRepair>();
         repair.keyCrash = InScene<KeyCrash>();
         repair.goldManager = InScene<GoldManager>();
@@ -48,7 +49,7 @@ public static partial class Scenes
         myRepair.myRace = true;
         myRepair.myRaceBut = random.button;
         myRepair.turnament = turnament;
-        VideoGarageManager video = Make("VideoRepair", repair.transform, typeof(VideoGarageManager)).GetComponent<VideoGarageManager>();
+        VideoGarageManager video = Make("VideoRepair", canvas, typeof(VideoGarageManager)).GetComponent<VideoGarageManager>();
         video.keyRepair = repair.keyCrash;
         video.panelRepair = repair.gameObject;
         VideoGarageManager myVideo = Make("VideoRepairMyRace", myRepair.transform, typeof(VideoGarageManager)).GetComponent<VideoGarageManager>();

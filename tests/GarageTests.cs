@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using AppodealAds.Unity.Api;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -85,13 +84,12 @@ public class GarageTests
     [Fact]
     public void RewardedVideoOpensThePrizeAndStartsTheCooldown()
     {
-        Appodeal.initialize("YOUR_APPODEAL_APP_KEY", Appodeal.REWARDED_VIDEO);
         FreeGold.videoTimer = -1200;
         Play p = new Play().Start();
-        string printed = p.Run("wait 1.1", "tap FreeGold.Video", "tap FreeGold.OpenPanel");
+        string printed = p.Run("wait 2.1", "tap FreeGold.Video", "tap FreeGold.OpenPanel");
         Assert.Contains("> ad shown: rewarded video", printed);
-        Assert.Contains("[Canvas/FreeGold/panelRandom] shown", printed);
-        Assert.Contains("[Canvas/FreeGold/panelTime] shown", printed);
+        Assert.Contains("[Canvas/Menu/FreeGold/panelRandom] shown", printed);
+        Assert.Contains("[Canvas/Menu/FreeGold/panelTime] shown", printed);
         Assert.True(IconVideoFree.x);
         // A 20-minute cooldown; the device's real uptime may tick a second meanwhile.
         Assert.InRange(int.Parse(Play.Find<FreeGold>().min.text), 19, 20);
@@ -108,9 +106,9 @@ public class GarageTests
         string printed = p.Run("tap FreeGold.Vk");
         Assert.Contains("> open url: https://vk.com/examplegame", printed);
         Assert.Contains("[Canvas/Gold] text \"2\"", printed);
-        Assert.Contains("[Canvas/FreeGold/buttonVk] hidden", printed);
+        Assert.Contains("[Canvas/Menu/FreeGold/buttonVk] hidden", printed);
         // After a restart the page's button stays hidden, so it cannot pay again.
-        Restart();
+        Restart().Run("wait 1.1");
         Assert.False(Play.Find<FreeGold>().buttonVk.activeSelf);
         Assert.Equal(2, ZPlayerPrefs.GetInt("Gold"));
     }
