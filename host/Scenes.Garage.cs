@@ -57,7 +57,8 @@ public static partial class Scenes
 
         // In the menu, so it starts when the menu opens, after the repair video has taken the ad callbacks.
         FreeGold free = Make("FreeGold", level.canvas.transform, typeof(FreeGold)).GetComponent<FreeGold>();
-        free.panelRandom = Shut(Make("panelRandom", free.transform));
+        free.panelRandom = Shut(Make("panelRandom", free.transform, typeof(PrizeWheel)));
+        free.panelRandom.GetComponent<PrizeWheel>().freeGold = free;
         free.buttonVideo = Shut(Make("buttonVideo", free.transform));
         free.panelTime = Shut(Make("panelTime", free.transform));
 

@@ -1,7 +1,7 @@
 using System;
 using System.IO;
+using System.Linq;
 using UnityEngine;
-using UnityEngine.UI;
 using Xunit;
 
 public class GarageTests
@@ -82,21 +82,21 @@ public class GarageTests
     }
 
     [Fact]
-    public void RewardedVideoOpensThePrizeAndStartsTheCooldown()
+    public void RewardedVideoPaysOneWheelPrizeAndStartsTheCooldown()
     {
         FreeGold.videoTimer = -1200;
         Play p = new Play().Start();
-        string printed = p.Run("wait 2.1", "tap FreeGold.Video", "tap FreeGold.OpenPanel");
+        string printed = p.Run("wait 2.1", "tap FreeGold.Video", "tap PrizeWheel.Tap");
         Assert.Contains("> ad shown: rewarded video", printed);
         Assert.Contains("[Canvas/Menu/FreeGold/panelRandom] shown", printed);
+        int gold = ZPlayerPrefs.GetInt("Gold"), money = ZPlayerPrefs.GetInt("Money");
+        Assert.True(new[] { 1, 2, 4 }.Contains(gold) && money == 0 || new[] { 100, 200, 400 }.Contains(money) && gold == 0);
+        printed = p.Run("tap PrizeWheel.Tap");
+        Assert.Contains("[Canvas/Menu/FreeGold/panelRandom] hidden", printed);
         Assert.Contains("[Canvas/Menu/FreeGold/panelTime] shown", printed);
         Assert.True(IconVideoFree.x);
         // A 20-minute cooldown; the device's real uptime may tick a second meanwhile.
         Assert.InRange(int.Parse(Play.Find<FreeGold>().min.text), 19, 20);
-        FreeGold.PrizeVideo(1);
-        FreeGold.PrizeVideo(3);
-        Assert.Equal(4, ZPlayerPrefs.GetInt("Gold"));
-        Assert.Equal("400", GameObject.Find("Money").GetComponent<Text>().text);
     }
 
     [Fact]
