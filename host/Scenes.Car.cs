@@ -59,7 +59,12 @@ public static partial class Scenes
         }
 
         GameObject backlight = Make("ColorBacklight", null, typeof(ColorBacklight));
-        backlight.GetComponent<ColorBacklight>().managerScene = manager;
+        ColorBacklight glow = backlight.GetComponent<ColorBacklight>();
+        glow.managerScene = manager;
+        // One colour picker with its saturation/value box and hue slider, hidden as the decal picker is.
+        glow.picker = Shut(Make("picker", backlight.transform, typeof(HSVPicker))).GetComponent<HSVPicker>();
+        glow.boxSelector = Make("color box", glow.picker.transform, typeof(HsvBoxSelector)).GetComponent<HsvBoxSelector>();
+        glow.sliderSelector = Make("SliderColor", glow.picker.transform, typeof(HsvSliderPicker)).GetComponent<HsvSliderPicker>();
         HiddenParts(backlight, "instal", "buyMoney", "panelNeed", "panelOk");
     }
 

@@ -202,13 +202,15 @@ public class CarTests
     {
         Play p = Garage(gold: 6, rp: 2000);
         Assert.Contains("[ColorBacklight/instal] shown", p.Out.ToString());
-        p.Run("tap ColorBacklight.OpenPanel");
+        p.Run("tap ColorBacklight.OpenPanel", "set HsvSliderPicker.pointner 0.6667", "set HsvBoxSelector.cursorX 1", "set HsvBoxSelector.cursorY 1");
         string installed = p.Run("tap ColorBacklight.PaintWing");
         Assert.Equal(1, ZPlayerPrefs.GetInt("Gold"));
         Assert.Contains("[ColorBacklight/panelOk] shown", installed);
 
         Play again = Restart();
         Assert.True(Saves.backlight);
+        Assert.Equal(0f, Saves.backlightRed, 2);
+        Assert.Equal(1f, Saves.backlightBlue, 2);
         Assert.DoesNotContain("backlight] hidden", again.Out.ToString());
         Assert.Contains("[Vehicle_1(Clone)/backlight] hidden", again.Run("tap ColorBacklight.OpenPanel", "tap ColorBacklight.Default"));
     }
