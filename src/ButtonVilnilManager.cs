@@ -50,7 +50,8 @@ public class ButtonVilnilManager : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Leaves the decal screen; decals not paid for are thrown away.
+	/// Leaves the decal screen; decals not paid for are thrown away, and the garage is loaded anew
+	/// with the paid decals as saved and the price at 0.
 	/// </summary>
 	public void Back () {
 		Leave (back);
@@ -67,6 +68,7 @@ public class ButtonVilnilManager : MonoBehaviour {
 		view = false;
 		managerVinils.butBackOpenPanel.SetActive (false);
 		button.GetComponent<Button> ().onClick.Invoke ();
+		Application.LoadLevelAsync ("LoadMenu");
 		SoundGarage.PlayButtonClick ();
 	}
 

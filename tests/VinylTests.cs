@@ -1,20 +1,16 @@
 // The decal (vinyl) editor in the garage: browse the catalogue, add decals to a side, select, move,
 // scale and turn them by touch, side modes and mirror, recolour, delete, pay in gold and keep them.
-using System;
 using System.Linq;
 using UnityEngine;
 using Xunit;
 
 public class VinylTests
 {
-    string prefs;
-
     /// <summary>The garage with this much gold, its car spawned, editing the left side.</summary>
     Play Garage(int gold = 0)
     {
         VinilsPosition.vinilColor = true;
         Play p = new Play();
-        prefs = Environment.GetEnvironmentVariable("UNITY_PLAYERPREFS");
         ZPlayerPrefs.SetInt("Gold", gold);
         p.Start().Run("wait 1", "tap ButtonVilnilManager.LeftSide");
         return p;
@@ -132,7 +128,7 @@ public class VinylTests
     }
 
     [Fact]
-    public void PaidDecal_IsKeptAndPlacedAgainAfterRestart_UnpaidIsThrownAway()
+    public void PaidDecal_IsKept_LeavingWithoutPayingDropsTheRestAndItsPrice()
     {
         Play p = Garage(gold: 5);
         p.Run("tap ManagerVinils.Shield_6", "wait 0.1", "touch 100 100 0 50");
@@ -140,17 +136,16 @@ public class VinylTests
         Assert.Equal(4, ZPlayerPrefs.GetInt("Gold"));
         Assert.Contains("[Canvas/Gold] text \"4\"", paid);
         float height = Decals.Single().transform.localPosition.y;
-        p.Run("tap ButtonVilnilManager.RoofSide", "tap ManagerVinils.Square_9", "wait 0.1", "tap ButtonVilnilManager.Back");
-        p.Run("wait 0.1");
-        Assert.Equal("shield 1", Decals.Single().name);
+        p.Run("touch 100 100 0 50", "tap ButtonVilnilManager.RoofSide", "tap ManagerVinils.Square_9", "wait 0.1", "touch 100 100 30 0");
+        Assert.Equal(1, Play.Find<ManagerVinils>().gold);
 
-        Play again = new Play();
-        Environment.SetEnvironmentVariable("UNITY_PLAYERPREFS", prefs);
-        again.Start().Run("wait 1");
+        // Leaving loads the garage again: the paid decal as saved, the unpaid one and its price gone.
+        Assert.Contains("> scene LoadMenu", p.Run("tap ButtonVilnilManager.Back", "wait 1"));
         VinilsPosition kept = Decals.Single();
         Assert.Equal("Vehicle_1(Clone)", kept.transform.parent.name);
         Assert.Equal(height, kept.transform.localPosition.y, 3);
         Assert.Equal("LeftPanel", Buttons.Single().transform.parent.name);
+        Assert.Equal(0, Play.Find<ManagerVinils>().gold);
     }
 
     [Fact]
