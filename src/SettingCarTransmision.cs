@@ -38,6 +38,7 @@ public class SettingCarTransmision : MonoBehaviour {
 		
 		GameObject script = GameObject.Find ("ManagerVinils");
 		saveLoad = script.GetComponent<SaveLoadMenu>();
+		GreateCar ();
 	}
 
 

@@ -61,9 +61,10 @@ public class SettingsTests
     public void UnitsControlsFrameRateRecordingAndNameLast()
     {
         Play p = new Play().Start();
-        string printed = p.Run("wait 0.2", "tap SettingCarTransmision.OpenSettingCar", "set unit 1", "tap SettingGame.UnitSystemButt", "tap SettingGame.ControlCarAccelerometr", "set fps false", "set record true",
+        string printed = p.Run("wait 0.2", "set unit 1", "tap SettingGame.UnitSystemButt", "tap SettingGame.ControlCarAccelerometr", "set fps false", "set record true",
             "set namePlayer Alex", "tap SettingGame.OkName", "wait 0.1");
         Assert.Contains("[ManagerScene/unit] text \"m/h\"", printed);
+        Assert.DoesNotContain("error:", printed);
         Assert.Contains("[Canvas/CanvasSetting/chek_2] shown", printed);
         Assert.Contains("> target frame rate: 30", printed);
         Play again = GarageTests.Restart();
