@@ -5,11 +5,16 @@ using System.Collections.Generic;
 /// <summary>
 /// Keeps the player's car: SaveCar stores the SaveParametrs of the object tagged CarSave for the
 /// current slot, and Awake puts the stored values back before that car is spawned in its Start.
+/// On the first start the player's first car stands in slot 1, its repair bars full.
 /// It also keeps the paid decals (SaveVinils) and puts them back on the car (Start).
 /// </summary>
 public class SaveLoadMenu : MonoBehaviour {
 
 	void Awake () {
+		if (PlayerPrefs.GetInt ("CurrentSlot") == 0) {
+			PlayerPrefs.SetInt ("CurrentSlot", 1);
+			KeyCrash.FullKeyCrash (1);
+		}
 		GameObject save = GameObject.FindGameObjectWithTag ("CarSave");
 		string json = PlayerPrefs.GetString (Key ("SaveCar_"));
 		if (save != null && json != "") {

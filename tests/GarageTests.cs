@@ -169,6 +169,15 @@ public class GarageTests
     }
 
     [Fact]
+    public void NewPlayersCarStandsInSlotOneWithFullBarsAndMayRace()
+    {
+        new Play().Start().Run("wait 1");
+        Assert.Equal(1, PlayerPrefs.GetInt("CurrentSlot"));
+        Assert.Equal(10, PlayerPrefs.GetInt("KeyBar_slot_1"));
+        Assert.True(Play.Find<MyRaceButton>().maps[0].interactable);
+    }
+
+    [Fact]
     public void RepairBarsRefillForTheSlotsNotInUse()
     {
         Play p = new Play();
