@@ -1,8 +1,7 @@
 using System;
 using System.IO;
-using AppodealAds.Unity.Api;
+using System.Linq;
 using UnityEngine;
-using UnityEngine.UI;
 using Xunit;
 
 public class GarageTests
@@ -83,22 +82,21 @@ public class GarageTests
     }
 
     [Fact]
-    public void RewardedVideoOpensThePrizeAndStartsTheCooldown()
+    public void RewardedVideoPaysOneWheelPrizeAndStartsTheCooldown()
     {
-        Appodeal.initialize("YOUR_APPODEAL_APP_KEY", Appodeal.REWARDED_VIDEO);
         FreeGold.videoTimer = -1200;
         Play p = new Play().Start();
-        string printed = p.Run("wait 1.1", "tap FreeGold.Video", "tap FreeGold.OpenPanel");
+        string printed = p.Run("wait 2.1", "tap FreeGold.Video", "tap PrizeWheel.Tap");
         Assert.Contains("> ad shown: rewarded video", printed);
-        Assert.Contains("[Canvas/FreeGold/panelRandom] shown", printed);
-        Assert.Contains("[Canvas/FreeGold/panelTime] shown", printed);
+        Assert.Contains("[Canvas/Menu/FreeGold/panelRandom] shown", printed);
+        int gold = ZPlayerPrefs.GetInt("Gold"), money = ZPlayerPrefs.GetInt("Money");
+        Assert.True(new[] { 1, 2, 4 }.Contains(gold) && money == 0 || new[] { 100, 200, 400 }.Contains(money) && gold == 0);
+        printed = p.Run("tap PrizeWheel.Tap");
+        Assert.Contains("[Canvas/Menu/FreeGold/panelRandom] hidden", printed);
+        Assert.Contains("[Canvas/Menu/FreeGold/panelTime] shown", printed);
         Assert.True(IconVideoFree.x);
         // A 20-minute cooldown; the device's real uptime may tick a second meanwhile.
         Assert.InRange(int.Parse(Play.Find<FreeGold>().min.text), 19, 20);
-        FreeGold.PrizeVideo(1);
-        FreeGold.PrizeVideo(3);
-        Assert.Equal(4, ZPlayerPrefs.GetInt("Gold"));
-        Assert.Equal("400", GameObject.Find("Money").GetComponent<Text>().text);
     }
 
     [Fact]
@@ -108,9 +106,9 @@ public class GarageTests
         string printed = p.Run("tap FreeGold.Vk");
         Assert.Contains("> open url: https://vk.com/examplegame", printed);
         Assert.Contains("[Canvas/Gold] text \"2\"", printed);
-        Assert.Contains("[Canvas/FreeGold/buttonVk] hidden", printed);
+        Assert.Contains("[Canvas/Menu/FreeGold/buttonVk] hidden", printed);
         // After a restart the page's button stays hidden, so it cannot pay again.
-        Restart();
+        Restart().Run("wait 1.1");
         Assert.False(Play.Find<FreeGold>().buttonVk.activeSelf);
         Assert.Equal(2, ZPlayerPrefs.GetInt("Gold"));
     }
@@ -165,6 +163,15 @@ public class GarageTests
         Assert.Equal(3, ZPlayerPrefs.GetInt("Gold"));
         Assert.Equal(4, PlayerPrefs.GetInt("Day"));
         Assert.True(day == null);
+    }
+
+    [Fact]
+    public void NewPlayersCarStandsInSlotOneWithFullBarsAndMayRace()
+    {
+        new Play().Start().Run("wait 1");
+        Assert.Equal(1, PlayerPrefs.GetInt("CurrentSlot"));
+        Assert.Equal(10, PlayerPrefs.GetInt("KeyBar_slot_1"));
+        Assert.True(Play.Find<MyRaceButton>().maps[0].interactable);
     }
 
     [Fact]
