@@ -128,8 +128,6 @@ public class RaceTests
     public void FreeRace_WonByShiftingUpPaysTheWinCountsThePlaceAndTakesARepairBar()
     {
         Play p = new Play();
-        PlayerPrefs.SetInt("CurrentSlot", 1);
-        PlayerPrefs.SetInt("KeyBar_slot_1", 10);
         ZPlayerPrefs.SetInt("Money", 1000);
         p.Start().Run("wait 1", "set bet 300", "tap RandomStartRace.StartRaceCity", "wait 2.5");
         Assert.Equal(RandomStartRace.money + 300, RaceManager.cashMoney);
