@@ -25,15 +25,6 @@ namespace UnityEngine
         public static void SetFloat(string key, float value) { Set(key, value); }
         public static void SetString(string key, string value) { Set(key, value ?? ""); }
 
-        public static void DeleteAll()
-        {
-            lock (gate)
-            {
-                Store().Clear();
-                Save();
-            }
-        }
-
         public static void Save()
         {
             lock (gate)

@@ -28,8 +28,6 @@ namespace UnityEngine
             get { return Path.Combine(AppContext.BaseDirectory, "Resources"); }
         }
 
-        public static Object Load(string path) { return Load(path, typeof(Object)); }
-
         public static T Load<T>(string path) where T : Object { return (T)Load(path, typeof(T)); }
 
         public static Object Load(string path, Type systemTypeInstance)
@@ -185,10 +183,6 @@ namespace UnityEngine
     public class TextAsset : Object
     {
         readonly string content;
-
-        public TextAsset() : this("")
-        {
-        }
 
         public TextAsset(string text) { content = text; }
 
