@@ -22,6 +22,24 @@ public static partial class Scenes
         return new Vector3((lane - 2.5f) * 3.5f, 0, z);
     }
 
+    /// <summary>A box on the object, of that size, its bottom at that height above the object.</summary>
+    static BoxCollider Box(GameObject go, float bottom, float width, float height, float length)
+    {
+        BoxCollider box = go.AddComponent<BoxCollider>();
+        box.center = new Vector3(0, bottom + height / 2, 0);
+        box.size = new Vector3(width, height, length);
+        return box;
+    }
+
+    /// <summary>The road's box under the four lanes from the start, its top at the ground.</summary>
+    static void Road(float length)
+    {
+        GameObject road = Make("Road", null);
+        road.tag = "Road";
+        road.transform.position = new Vector3(0, 0, length / 2);
+        Box(road, -1, 4 * 3.5f, 1, length);
+    }
+
     static partial void Races()
     {
         Transform canvas = Obj("Canvas").transform;
@@ -88,6 +106,7 @@ public static partial class Scenes
         Make("EnemyDifficyli", null, typeof(EnemyDifficyli));
         PlayerCar(Lane(2, 0));
         RaceCamera();
+        Road(2 * RoadLength);
 
         Transform canvas = Obj("Canvas").transform;
         PanelRaceBut panel = Make("PanelRace", canvas, typeof(PanelRaceBut)).GetComponent<PanelRaceBut>();
@@ -106,7 +125,8 @@ public static partial class Scenes
         video.videoRestart = restart;
         video.panelRepair = repair.gameObject;
 
-        // One opponent for each tier up to the chosen one, beside the player in lanes 1, 3 and 4.
+        // One opponent for each tier up to the chosen one, beside the player in lanes 1, 3 and 4. The
+        // first has no nitrous (a time below 0 never burns), the others burn theirs for 3 s.
         GameObject car = (GameObject)Resources.Load("Vehical/Prefabs/Vehicle_0", typeof(GameObject));
         int[] lanes = { 1, 3, 4 };
         for (int i = 0; i <= RandomStartRace.lvlEnemy && i < lanes.Length; i++)
@@ -114,20 +134,26 @@ public static partial class Scenes
             GameObject enemy = (GameObject)Object.Instantiate(car, Lane(lanes[i], 0), Quaternion.identity);
             enemy.name = "Enemy_" + (i + 1);
             enemy.tag = "Enemy";
+            // An opponent's box is the car's own, so that it is the one Enemy of the car.
+            foreach (BoxCollider box in enemy.GetComponentsInChildren<BoxCollider>())
+                Object.Destroy(box.gameObject);
+            Box(enemy, 0.2f, 2, 1.2f, 4.5f);
             enemy.AddComponent<AiEnemy>();
             enemy.AddComponent<LODLevel>().effectLight = new[] { Make("effectLight", enemy.transform) };
             enemy.GetComponent<ControlCar>().ai = true;
             enemy.GetComponent<ControlCar>().x = lanes[i];
-            enemy.GetComponent<CarController>().n2oTime = 3;
+            enemy.GetComponent<CarController>().n2oTime = i == 0 ? -1 : 3;
         }
 
         // Traffic ahead, more of it on higher tiers; the first car of each tier sounds its horn, the
-        // others are heard passing. A bus runs the fourth lane's waypoints.
+        // others are heard passing, by a box a little wider than the car that reaches a car in the next
+        // lane. A bus runs the fourth lane's waypoints.
         for (int i = 0; i < 3 * (RandomStartRace.lvlTraffic + 1); i++)
         {
             GameObject traffic = Make("TrafficCar_" + (i + 1), null, typeof(Rigidbody), typeof(CarTrafficController), typeof(AiTraffic), i % 3 == 0 ? typeof(Horn) : typeof(AudioTr));
             traffic.tag = "TrafficCar";
             traffic.transform.position = Lane(1 + i % 4, 80 + 60 * i);
+            Box(traffic, 0.2f, 5.5f, 1.2f, 4.5f);
             traffic.GetComponent<CarTrafficController>().WheelColliders = Enumerable.Range(0, 4)
                 .Select(w => Make("Wheel_" + w, traffic.transform, typeof(WheelCollider)).GetComponent<WheelCollider>()).ToArray();
         }
@@ -139,14 +165,25 @@ public static partial class Scenes
         bus.transform.position = Lane(4, 20);
         bus.pointLine4 = line4;
         bus.speed = 10;
+        Box(bus.gameObject, 0.2f, 2.5f, 3, 10);
 
+        // The lift and the slalom gates stand across their lanes.
         if (map == "Bridge")
-            Make("Lift", null, typeof(Animator), typeof(LiftTrackRandom)).GetComponent<Animator>().enabled = false;
+        {
+            GameObject lift = Make("Lift", null, typeof(Animator), typeof(LiftTrackRandom));
+            lift.GetComponent<Animator>().enabled = false;
+            lift.transform.position = new Vector3(0, 0, RoadLength / 2);
+            Box(lift, 0, 4 * 3.5f, 4, 2);
+        }
         if (map == "Warehouse")
         {
             Make("SpeedSlalom", canvas, typeof(SpeedSlalom));
             for (int i = 1; i <= 5; i++)
-                Make("Gate_" + i, null, typeof(AudioSource), typeof(PointSlalom)).transform.position = Lane(2 + i % 2, 100 * i);
+            {
+                GameObject gate = Make("Gate_" + i, null, typeof(AudioSource), typeof(PointSlalom));
+                gate.transform.position = Lane(2 + i % 2, 100 * i);
+                Box(gate, 0, 3.5f, 3, 1);
+            }
         }
     }
 
@@ -154,7 +191,25 @@ public static partial class Scenes
     {
         Make("LocalizationManagerLevel", null, typeof(LocalizationManagerLevel));
         PlayerCar(Vector3.zero);
+        // The lane: the car starts in lane 2, the ten pins stand in a triangle 60 on, its head pin in
+        // lane 2 and its rows 1.75 apart across, the box past them ends the attempt.
+        Road(100);
         EveryRaceBowling bowling = Make("Bowling", null, typeof(EveryRaceBowling)).GetComponent<EveryRaceBowling>();
+        bowling.transform.position = new Vector3(0, 0, 75);
+        Box(bowling.gameObject, 0, 4 * 3.5f, 4, 1);
+        bowling.playerSpawn = Make("playerSpawn", null).transform;
+        bowling.playerSpawn.position = Lane(2, 0);
+        bowling.spawnPin = new Transform[10];
+        for (int row = 0, i = 0; row < 4; row++)
+            for (int col = 0; col <= row; col++, i++)
+            {
+                bowling.spawnPin[i] = Make("spawnPin[" + i + "]", null).transform;
+                bowling.spawnPin[i].position = Lane(2, 60 + row) + new Vector3((col - row / 2f) * 1.75f, 0, 0);
+            }
+        bowling.posCamera = Make("posCamera", null).transform;
+        bowling.posCamera.position = new Vector3(8, 3, 60);
+        bowling.posFinishCamera = Make("posFinishCamera", null).transform;
+        bowling.posFinishCamera.position = new Vector3(0, 4, 50);
         bowling.pin = (GameObject)Resources.Load("Bowling/Pin", typeof(GameObject));
         bowling._camera = RaceCamera();
         HiddenParts(bowling.gameObject, "panelScore", "panelWin", "pause");

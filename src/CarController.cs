@@ -4,8 +4,7 @@ using System.Collections;
 /// <summary>
 /// The car's drivetrain: gear ratios, steering and nitro come from the car's SaveParametrs, the
 /// suspension values go to the wheel colliders, and rpm and speed follow the wheels and the gear.
-/// From the start signal the engine's torque goes through the gear to the wheels, with the nitro's push
-/// while a nitro burns.
+/// From the start signal the engine's torque goes through the gear to the wheels.
 /// </summary>
 public class CarController : MonoBehaviour {
 
@@ -30,11 +29,9 @@ public class CarController : MonoBehaviour {
 
 	SaveParametrs saves;
 	Rigidbody rb;
-	ControlCar controlCar;
 
 	void Start () {
 		rb = GetComponent<Rigidbody> ();
-		controlCar = GetComponent<ControlCar> ();
 		saves = GetComponentInChildren<SaveParametrs> ();
 		if (saves != null) {
 			// The prefab's ratios are the car's stock gears.
@@ -101,7 +98,7 @@ public class CarController : MonoBehaviour {
 		engineTorq = rpm < 2 * powerRpm ? maxTorq * Mathf.Clamp (1 - Mathf.Abs (rpm - powerRpm) / (2 * powerRpm), 0, 1) : 0;
 		float torque = 0;
 		if (StartTelemetry.startRace) {
-			torque = (engineTorq + (controlCar.n2o_2 ? 0 : n2oPower)) * gear;
+			torque = engineTorq * gear;
 		}
 		for (int i = 0; i < wheelCol.Length; i++) {
 			wheelCol [i].motorTorque = torque;

@@ -6,7 +6,9 @@ using UnityEngine;
 /// 10 ahead, at most maxSteer (and the car's steerMaxx) degrees. GearUp shifts up a gear; gearUp2
 /// stays 1 from that shift until the rpm falls under powerRpm. n2o_2 and n2o_2Buster are false
 /// while a nitro burns, timeN2o spreads its push. spawn is 1 when the car stands on a new start:
-/// the lanes are then measured from there, the car being in lane x.
+/// the lanes are then measured from there, the car being in lane x. Nos is the race panel's nitro
+/// button: with nitrous on the car, from the start signal, the nitro burns the car's n2oTime down,
+/// pushing it as AiEnemy's nitro does, once a race; the panel's barNos shows what is left.
 /// </summary>
 public class ControlCar : MonoBehaviour {
 
@@ -19,12 +21,20 @@ public class ControlCar : MonoBehaviour {
 	public float timeN2o = 3;
 	public int spawn = 1;
 	private CarController carController;
+	private SaveParametrs saves;
+	private PanelRaceBut panel;
+	private bool nos;
 	private Vector3 lane1;
 	private Vector3 road;
 	private Vector3 side;
 
 	void Start () {
 		carController = GetComponent<CarController> ();
+		saves = GetComponentInChildren<SaveParametrs> ();
+		GameObject race = GameObject.Find ("PanelRace");
+		if (race != null) {
+			panel = race.GetComponent<PanelRaceBut> ();
+		}
 	}
 
 	void Update () {
@@ -42,6 +52,26 @@ public class ControlCar : MonoBehaviour {
 		carController.wheelCol [1].steerAngle = carController.wheelCol [0].steerAngle;
 		if (carController.rpm < carController.powerRpm) {
 			gearUp2 = 0;
+		}
+		if (nos) {
+			carController.n2oTime -= Time.deltaTime;
+			if (carController.n2oTime >= 0) {
+				GetComponent<Rigidbody> ().AddForce (transform.forward * (carController.n2oPower / timeN2o), ForceMode.Acceleration);
+				n2o_2 = false;
+			} else {
+				GetComponent<SoundCar> ().nosSound = false;
+				n2o_2 = true;
+				nos = false;
+			}
+			if (panel != null) {
+				panel.barNos.fillAmount = carController.n2oTime / saves.nosTime;
+			}
+		}
+	}
+
+	public void Nos () {
+		if (saves != null && saves.n2o_2 == 1 && StartTelemetry.startRace && carController.n2oTime > 0) {
+			nos = true;
 		}
 	}
 

@@ -3,9 +3,9 @@ using UnityEngine;
 /// <summary>
 /// The race's map and its end. restartBut counts the race's starts by video: 1 until the one restart a
 /// race may have by video. The race ends when the player's car reaches the finish: the place is 1 and
-/// the opponents ahead then; a free race won pays its win, lost takes its bet; a sponsorship race won
-/// marks its slot done on the car's save. The statistics count the race, the car loses a repair bar,
-/// and the garage loads again.
+/// the opponents ahead then; a free race won pays its win and moves the free race's stage on (the
+/// rivals it brings), lost takes its bet; a sponsorship race won marks its slot done on the car's save.
+/// The statistics count the race, the car loses a repair bar, and the garage loads again.
 /// </summary>
 public class RaceStatistic : MonoBehaviour {
 
@@ -57,6 +57,11 @@ public class RaceStatistic : MonoBehaviour {
 			}
 		} else if (place == 1) {
 			ZPlayerPrefs.SetInt ("Money", ZPlayerPrefs.GetInt ("Money") + RaceManager.cashMoney);
+			// From the guided first race (2) up to 15, as TutMyRAce and RandomStartRace read it.
+			int stage = PlayerPrefs.GetInt ("FirstRaceTutorialInMyRace");
+			if (stage >= 2 && stage <= 14) {
+				PlayerPrefs.SetInt ("FirstRaceTutorialInMyRace", stage + 1);
+			}
 		} else {
 			ZPlayerPrefs.SetInt ("Money", ZPlayerPrefs.GetInt ("Money") - RaceManager.loseMoney);
 		}

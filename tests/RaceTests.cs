@@ -1,5 +1,5 @@
 // The race side: the garage's race menus, the race scenes with their cars and traffic, bowling, slalom,
-// the difficulty tables and repair. Physics is a stand-in, so triggers are delivered by calling them.
+// the difficulty tables and repair. The cars are driven into the triggers and rays they meet.
 using System;
 using System.Linq;
 using System.Reflection;
@@ -19,12 +19,21 @@ public class RaceTests
         return EngineHost.SceneObjects().Select(go => go.GetComponent<T>()).Where(c => c != null).ToArray();
     }
 
-    /// <summary>Delivers a trigger message from an object of that tag, as a collision would.</summary>
-    static void Touch(Component c, string message, string tag)
+    /// <summary>Lets the race run until done, a tenth of a second at a time; returns what it printed.</summary>
+    static string Until(Play p, Func<bool> done)
     {
-        GameObject other = new GameObject(tag) { tag = tag };
-        c.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
-            .Invoke(c, new object[] { other.AddComponent<Collider>() });
+        string seen = "";
+        for (int i = 0; i < 600 && !done(); i++)
+            seen += p.Run("wait 0.1");
+        return seen;
+    }
+
+    static Transform PlayerCar { get { return GameObject.FindGameObjectWithTag("Player").transform; } }
+
+    /// <summary>The middle of a lane across the road: 3.5 apart, lane 1 on the left.</summary>
+    static float Lane(int lane)
+    {
+        return (lane - 2.5f) * 3.5f;
     }
 
     /// <summary>A race scene loaded as the garage's race buttons load it, with repair bars on slot 1.</summary>
@@ -115,25 +124,31 @@ public class RaceTests
 
     /// <summary>Drives the player's car to the finish as a player would: out of neutral at the start,
     /// then a typed shift each time the rpm passes shiftRpm. Returns what the race printed.</summary>
-    static string Drive(Play p, float shiftRpm)
+    static string Drive(Play p, float shiftRpm, bool nos = false)
     {
         CarController car = GameObject.FindGameObjectWithTag("Player").GetComponent<CarController>();
-        string seen = p.Run("tap Vehicle_1(Clone):ControlCar.GearUp", "wait 4");
+        string seen = p.Run("tap Vehicle_1(Clone):ControlCar.GearUp", "wait 4", nos ? "tap Vehicle_1(Clone):ControlCar.Nos" : "#");
         for (int i = 0; i < 600 && !seen.Contains("PanelRace/position"); i++)
             seen += p.Run(car.rpm > shiftRpm ? "tap Vehicle_1(Clone):ControlCar.GearUp" : "wait 0.1");
         return seen;
     }
 
     [Fact]
-    public void FreeRace_WonByShiftingUpPaysTheWinCountsThePlaceAndTakesARepairBar()
+    public void FreeRace_SixthWinByShiftingUpPaysBringsTwoRivalsCountsThePlaceAndTakesARepairBar()
     {
         Play p = new Play();
         ZPlayerPrefs.SetInt("Money", 1000);
+        // Five free races won after the guided one: the sixth brings the stage of two rivals.
+        PlayerPrefs.SetInt("FirstRaceTutorialInMyRace", 7);
         p.Start().Run("wait 1", "set bet 300", "tap RandomStartRace.StartRaceCity", "wait 2.5");
         Assert.Equal(RandomStartRace.money + 300, RaceManager.cashMoney);
         int win = RaceManager.cashMoney;
         Assert.Contains("[Canvas/PanelRace/position] text \"1\"", Drive(p, 7000));
         Assert.Contains("> scene LoadMenu", p.Run("wait 3.1"));
+        Assert.Equal(8, PlayerPrefs.GetInt("FirstRaceTutorialInMyRace"));
+        p.Run("wait 3.1");
+        Assert.Equal("LowRaceTut", Play.Find<TutLvlCar>()._name);
+        Assert.True(Play.Find<RandomStartRace>().en_2.activeSelf);
         Assert.Equal(1000 + win, ZPlayerPrefs.GetInt("Money"));
         Assert.Equal(9, PlayerPrefs.GetInt("KeyBar_slot_1"));
         Statistics statistics = Play.Find<Statistics>();
@@ -144,17 +159,46 @@ public class RaceTests
     }
 
     [Fact]
-    public void FreeRace_LostInFirstGearTakesTheBetAndCountsTheBlownEngine()
+    public void FreeRace_LostInFirstGearTakesTheBetKeepsTheRivalsAndCountsTheBlownEngine()
     {
         SponsorshipRace.sponsorship = false;
         RaceManager.loseMoney = 300;
         Play p = Race("LoadCity");
         ZPlayerPrefs.SetInt("Money", 1000);
+        PlayerPrefs.SetInt("FirstRaceTutorialInMyRace", 7);
         Assert.Contains("[Canvas/PanelRace/position] text \"2\"", Drive(p, float.MaxValue));
         Assert.Equal(700, ZPlayerPrefs.GetInt("Money"));
+        Assert.Equal(7, PlayerPrefs.GetInt("FirstRaceTutorialInMyRace"));
         Assert.Equal(1, PlayerPrefs.GetInt("StatisticPositionSecond"));
         Assert.Equal(1, PlayerPrefs.GetInt("StatisticBlownEngine"));
         Assert.Equal(4, PlayerPrefs.GetInt("KeyBar_slot_1"));
+    }
+
+    [Fact]
+    public void PlayerNitro_BoughtBurnsItsTunedSecondsOnceAndPushesTheCarAheadOfTheSameRaceWithout()
+    {
+        float[] reached = new float[2];
+        for (int bought = 0; bought < 2; bought++)
+        {
+            Play p = new Play();
+            ZPlayerPrefs.SetInt("Money", 3000);
+            ZPlayerPrefs.SetInt("ReputationPoints", 800);
+            p.Start().Run("wait 1");
+            if (bought == 1)
+                p.Run("tap Nitrous.GreatCar", "wait 0.1", "tap Nitrous.Button2", "tap Nitrous.Instal", "wait 0.2");
+            p.Run("tap RandomStartRace.StartRaceCity", "wait 2.5", "tap Vehicle_1(Clone):ControlCar.GearUp", "wait 4");
+            CarController car = PlayerCar.GetComponent<CarController>();
+            ControlCar control = car.GetComponent<ControlCar>();
+            string burn = p.Run("tap Vehicle_1(Clone):ControlCar.Nos", "wait 5.5");
+            Assert.Equal(bought == 0, control.n2o_2);
+            Assert.Equal(bought == 0, !burn.Contains("[Canvas/PanelRace/barNos] fill 0.50"));
+            string spent = p.Run("wait 0.2", "tap Vehicle_1(Clone):ControlCar.Nos");
+            Assert.True(control.n2o_2);
+            Assert.Equal(bought == 0 ? 5.6f : 0, Math.Max(car.n2oTime, 0), 2);
+            Assert.Equal(bought == 1, spent.Contains("[Canvas/PanelRace/barNos] fill 0.00"));
+            reached[bought] = PlayerCar.position.z;
+        }
+        Assert.True(reached[1] > reached[0] + 50);
     }
 
     [Fact]
@@ -162,9 +206,12 @@ public class RaceTests
     {
         Play p = new Play();
         ZPlayerPrefs.SetInt("Money", 1000);
+        // Against three rivals, two of them with nitrous, the player's car needs its own.
         Sponsor(p, 4);
+        Play.Find<SaveParametrs>().n2o_2 = 1;
+        Play.Find<SaveLoadMenu>().SaveCar();
         p.Run("tap SponsorshipRace.Engine_1_Start", "wait 2");
-        Assert.Contains("[Canvas/PanelRace/position] text \"1\"", Drive(p, 7000));
+        Assert.Contains("[Canvas/PanelRace/position] text \"1\"", Drive(p, 7000, true));
         Assert.True(SponsorshipRace.sponsorshipWin);
         Assert.Equal(1000, ZPlayerPrefs.GetInt("Money"));
         p.Run("wait 3.1", "wait 1", "tap SponsorshipRace.OpenPanel", "tap SponsorshipRace.OpenEnginePanel");
@@ -190,21 +237,27 @@ public class RaceTests
     }
 
     [Fact]
-    public void AiOpponent_DrivesFromTheSignalShiftsByRpmPushesNitroAndCapsSteering()
+    public void AiOpponent_DrivesFromTheSignalShiftsByRpmPushesNitroPassesTrafficAndCapsSteering()
     {
         Play p = Race("LoadBridge", 1);
         Assert.Equal(2, All<AiEnemy>().Length);
-        AiEnemy ai = Play.Find<AiEnemy>();
-        CarController car = ai.GetComponent<CarController>();
-        ControlCar control = ai.GetComponent<ControlCar>();
+        CarController car = In<CarController>("Enemy_2");
+        ControlCar control = car.GetComponent<ControlCar>();
         CarController player = GameObject.FindGameObjectWithTag("Player").GetComponent<CarController>();
         p.Run("wait 3.8");
         Assert.Equal(0, car.wheelCol[0].motorTorque);
         p.Run("wait 0.5");
         Assert.Equal(1, car.currentGear);
         Assert.True(car.wheelCol[0].motorTorque > 0 && car.speedRb > 0 && car.transform.position.z > 0);
+        // The first rival, in lane 1, moves to a free lane behind the traffic car ahead of it there.
+        ControlCar first = In<ControlCar>("Enemy_1");
+        Transform traffic = GameObject.Find("TrafficCar_1").transform;
+        Until(p, () => first.x != 1);
+        Assert.InRange(traffic.position.z - first.transform.position.z, 5, 60);
+        p.Run("wait 2");
+        Assert.True(first.transform.position.x > (Lane(1) + Lane(2)) / 2);
         // Shifts past powerRpm + 600: fourth gear about 10 s after the signal, with its nitro burning.
-        p.Run("wait 10");
+        p.Run("wait " + (14.3f - Time.time));
         Assert.Equal(4, car.currentGear);
         Assert.InRange(car.n2oTime, 0, 2.9f);
         Assert.False(control.n2o_2);
@@ -234,19 +287,22 @@ public class RaceTests
         Assert.Equal(0, traffic.WheelColliders[0].motorTorque);
         Assert.True(traffic.WheelColliders[0].steerAngle < 0);
 
-        Horn horn = traffic.GetComponent<Horn>();
-        Touch(horn, "OnTriggerEnter", "CarPlayer");
-        Assert.True(horn.horn.isPlaying);
-        Touch(horn, "OnTriggerExit", "CarPlayer");
-        p.Run("wait 1.1");
-        Touch(horn, "OnTriggerEnter", "CarPlayer");
-        Assert.False(horn.horn.isPlaying);
-        AudioTr passing = In<AudioTr>("TrafficCar_2");
-        Touch(passing, "OnTriggerEnter", "CarPlayer");
-        Assert.True(passing.cars.isPlaying);
-
         p.Run("wait 2");
         Assert.Equal(1, Play.Find<AiVehicleTraffic>().currentPoint);
+
+        // The player drives by: the stopped car in the next lane sounds its horn while it passes and
+        // for a second after; the one ahead in its lane is heard as the player catches it.
+        Horn horn = traffic.GetComponent<Horn>();
+        AudioTr passing = In<AudioTr>("TrafficCar_2");
+        p.Run("tap Vehicle_1(Clone):ControlCar.GearUp");
+        Until(p, () => PlayerCar.position.z > traffic.transform.position.z - 4);
+        Assert.True(horn.horn.isPlaying);
+        Until(p, () => PlayerCar.position.z > traffic.transform.position.z + 5);
+        p.Run("wait 1.1");
+        Assert.False(horn.horn.isPlaying);
+        Assert.False(passing.cars.isPlaying);
+        Until(p, () => PlayerCar.position.z > passing.transform.position.z - 4);
+        Assert.True(passing.cars.isPlaying);
     }
 
     [Fact]
@@ -301,31 +357,30 @@ public class RaceTests
         EveryRaceBowling.strike = false;
     }
 
-    /// <summary>One bowling attempt: the pins stand, some fall onto the road, the car passes the finish.</summary>
-    static EveryRaceBowling Bowl(Play p, int fallen)
+    /// <summary>One bowling attempt driven down a lane: out of neutral at the signal, into the lane, on
+    /// past the pins until the score panel opens. The pins that stood in the lane, and only they, fell.</summary>
+    static EveryRaceBowling Bowl(Play p, int lane)
     {
         EngineHost.LoadScene("loadBowling");
-        p.Run("wait 3.5");
+        p.Run("wait 3", "tap ControlCar.GearUp", "tap ControlCar.Road" + lane);
+        EveryRaceBowling bowling = Play.Find<EveryRaceBowling>();
+        Until(p, () => bowling.panelScore.activeSelf);
+        Assert.True(PlayerCar.position.z > bowling.transform.position.z);
         Pin[] pins = All<Pin>();
         Assert.Equal(10, pins.Length);
-        foreach (Pin pin in pins.Take(fallen))
-            Touch(pin, "OnTriggerEnter", "Road");
-        Touch(pins[0], "OnTriggerEnter", "Road");
-        EveryRaceBowling bowling = Play.Find<EveryRaceBowling>();
-        Touch(bowling, "OnTriggerEnter", "PlayerBody");
-        p.Run("wait 5.1");
+        foreach (Pin pin in pins)
+            Assert.Equal(Math.Abs(pin.transform.position.x - Lane(lane)) < 1.15f, pin.transform.position.y < 0);
         return bowling;
     }
 
     [Fact]
-    public void Bowling_ScoresAnAttemptPausesAndGoesOnToTheNext()
+    public void Bowling_ScoresThePinsInTheLaneDrivenPausesAndGoesOnToTheNext()
     {
         ResetBowling();
         Play p = new Play();
-        EveryRaceBowling bowling = Bowl(p, 7);
-        Assert.True(bowling.panelScore.activeSelf);
-        Assert.Equal("7", bowling.scoreAttemptText[0].text);
-        Assert.Equal("7", bowling.totalScoreText.text);
+        EveryRaceBowling bowling = Bowl(p, 2);
+        Assert.Equal("6", bowling.scoreAttemptText[0].text);
+        Assert.Equal("6", bowling.totalScoreText.text);
         Assert.Equal(1, EveryRaceBowling.attempt);
         p.Run("tap EveryRaceBowling.Pause");
         Assert.Equal(0, Time.timeScale);
@@ -334,6 +389,9 @@ public class RaceTests
         Assert.Equal(1, Time.timeScale);
         Assert.False(AudioListener.pause);
         Assert.Contains("> scene loadBowling", p.Run("tap EveryRaceBowling.NextButton", "wait 1.5"));
+        bowling = Bowl(p, 3);
+        Assert.Equal("1", bowling.scoreAttemptText[1].text);
+        Assert.Equal("7", bowling.totalScoreText.text);
     }
 
     [Fact]
@@ -341,11 +399,10 @@ public class RaceTests
     {
         ResetBowling();
         Play p = new Play();
-        Bowl(p, 10);
-        Assert.True(EveryRaceBowling.strike);
         EveryRaceBowling.attempt = 9;
         EveryRaceBowling.scoreAtempt = new[] { 10, 10, 10, 10, 10, 10, 10, 10, 10, 0 };
-        EveryRaceBowling bowling = Bowl(p, 6);
+        EveryRaceBowling.strike = true;
+        EveryRaceBowling bowling = Bowl(p, 2);
         Assert.Equal("101", bowling.totalScoreText.text);
         p.Run("tap EveryRaceBowling.NextButton");
         Assert.True(bowling.panelWin.activeSelf);
@@ -354,19 +411,22 @@ public class RaceTests
     }
 
     [Fact]
-    public void SlalomCountsEachGateOnceAndTheLiftStopsWhenACarTouchesIt()
+    public void SlalomScoresTheGateDrivenThroughOnceAndTheLiftStopsWhenACarReachesIt()
     {
+        // The gates stand in lanes 3 and 2 by turns, 100 apart: the player in lane 2 drives through the second.
         Play p = Race("loadWarehouse");
-        PointSlalom gate = Play.Find<PointSlalom>();
-        Touch(gate, "OnTriggerEnter", "PlayerBody");
+        p.Run("tap Vehicle_1(Clone):ControlCar.GearUp");
+        Until(p, () => PlayerCar.position.z > 250);
         Assert.Equal("1", SpeedSlalom.instance.scoreText.text);
-        Assert.False(gate.gameObject.activeSelf);
+        Assert.True(GameObject.Find("Gate_1").activeSelf);
+        Assert.Null(GameObject.Find("Gate_2"));
 
         p = Race("LoadBridge");
         p.Run("wait 9.1");
         LiftTrackRandom lift = Play.Find<LiftTrackRandom>();
         Assert.True(lift.GetComponent<Animator>().enabled);
-        Touch(lift, "OnTriggerEnter", "Enemy");
+        p.Run("tap Vehicle_1(Clone):ControlCar.GearUp");
+        Until(p, () => PlayerCar.position.z > lift.transform.position.z - 3);
         Assert.False(lift.GetComponent<Animator>().enabled);
     }
 

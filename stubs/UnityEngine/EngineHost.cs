@@ -309,7 +309,7 @@ namespace UnityEngine
                     continue;
                 object value = f.GetValue(source);
                 // A control's event gets no listeners in the copy: listeners added at run time are not saved.
-                if (engineType && value != null && value.GetType().Assembly == typeof(Object).Assembly && !(value is Object))
+                if (engineType && value != null && value.GetType().Assembly == typeof(Object).Assembly && !(value is Object) && !value.GetType().IsValueType)
                     value = Activator.CreateInstance(value.GetType(), true);
                 f.SetValue(copy, Remap(value, map));
             }
@@ -406,14 +406,14 @@ namespace UnityEngine
 
         // ---- messages, Invoke and coroutines ----
 
-        static MethodInfo Method(Type type, string name)
+        static MethodInfo Method(Type type, string name, params Type[] parameters)
         {
-            string key = type.FullName + ":" + name;
+            string key = type.FullName + ":" + name + "(" + string.Join(",", parameters.Select(p => p.Name)) + ")";
             MethodInfo m;
             if (!methods.TryGetValue(key, out m))
             {
                 for (Type t = type; m == null && t != null; t = t.BaseType)
-                    m = t.GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null);
+                    m = t.GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, parameters, null);
                 methods[key] = m;
             }
             return m;
@@ -426,11 +426,22 @@ namespace UnityEngine
                 Call(mb, m);
         }
 
-        static void Call(MonoBehaviour mb, MethodInfo m)
+        /// <summary>A trigger message to every script on the object, as Unity sends it (to disabled scripts too).</summary>
+        internal static void Send(GameObject go, string message, Collider other)
+        {
+            foreach (MonoBehaviour mb in go.GetComponents<MonoBehaviour>())
+            {
+                MethodInfo m = Method(mb.GetType(), message, typeof(Collider));
+                if (m != null && mb.awoken)
+                    Call(mb, m, other);
+            }
+        }
+
+        static void Call(MonoBehaviour mb, MethodInfo m, params object[] args)
         {
             try
             {
-                object result = m.Invoke(mb, null);
+                object result = m.Invoke(mb, args);
                 if (result is IEnumerator routine)
                     StartCoroutine(mb, routine);
             }

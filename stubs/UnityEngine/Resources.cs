@@ -82,9 +82,9 @@ namespace UnityEngine
             return prefab;
         }
 
-        /// <summary>Reads the prefab list: "[path]" (a * matches any text) then lines "tag T", "add A B",
-        /// "set Component.field value" (arrays: values split by commas; an engine object is the prefab's child of
-        /// that name), "child name: A B" and "hide name name" (children that start inactive).</summary>
+        /// <summary>Reads the prefab list: "[path]" (a * matches any text) then lines "tag T [child]", "add A B",
+        /// "set [child/]Component.member value" (arrays: values split by commas; a Vector3: x,y,z; an engine object
+        /// is the prefab's child of that name), "child name: A B" and "hide name name" (children that start inactive).</summary>
         static List<Entry> ReadList()
         {
             List<Entry> list = new List<Entry>();
@@ -112,7 +112,8 @@ namespace UnityEngine
             switch (words[0])
             {
                 case "tag":
-                    prefab.tag = rest;
+                    string[] tagged = rest.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+                    (tagged.Length > 1 ? prefab.transform.Find(tagged[1]).gameObject : prefab).tag = tagged[0];
                     break;
                 case "add":
                     foreach (string name in rest.Split(' ', StringSplitOptions.RemoveEmptyEntries))
@@ -128,9 +129,17 @@ namespace UnityEngine
                 case "set":
                     string[] target = rest.Split(new[] { ' ' }, 2);
                     int dot = target[0].IndexOf('.');
-                    Component c = prefab.GetComponent(ComponentType(target[0].Substring(0, dot)));
-                    FieldInfo f = c.GetType().GetField(target[0].Substring(dot + 1), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-                    f.SetValue(c, Parse(f.FieldType, target.Length > 1 ? target[1] : "", c));
+                    int slash = target[0].LastIndexOf('/', dot);
+                    GameObject holder = slash < 0 ? prefab : prefab.transform.Find(target[0].Substring(0, slash)).gameObject;
+                    Component c = holder.GetComponent(ComponentType(target[0].Substring(slash + 1, dot - slash - 1)));
+                    string member = target[0].Substring(dot + 1);
+                    FieldInfo f = c.GetType().GetField(member, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                    PropertyInfo p = f == null ? c.GetType().GetProperty(member) : null;
+                    object value = Parse(f != null ? f.FieldType : p.PropertyType, target.Length > 1 ? target[1] : "", c);
+                    if (f != null)
+                        f.SetValue(c, value);
+                    else
+                        p.SetValue(c, value);
                     break;
                 case "hide":
                     foreach (string name in rest.Split(' ', StringSplitOptions.RemoveEmptyEntries))
@@ -150,6 +159,11 @@ namespace UnityEngine
                 for (int i = 0; i < items.Length; i++)
                     a.SetValue(Parse(type.GetElementType(), items[i].Trim(), owner), i);
                 return a;
+            }
+            if (type == typeof(Vector3))
+            {
+                float[] xyz = text.Split(',').Select(v => float.Parse(v, CultureInfo.InvariantCulture)).ToArray();
+                return new Vector3(xyz[0], xyz[1], xyz[2]);
             }
             if (type.IsEnum)
                 return Enum.Parse(type, text);

@@ -55,8 +55,16 @@ namespace UnityEngine.UI
         public float fillAmount
         {
             get { return m_FillAmount; }
-            set { m_FillAmount = Mathf.Clamp(value, 0, 1); }
+            set
+            {
+                value = Mathf.Clamp(value, 0, 1);
+                if (Fill(value) != Fill(m_FillAmount))
+                    EngineHost.Show(this, "fill " + Fill(value));
+                m_FillAmount = value;
+            }
         }
+
+        static string Fill(float amount) { return amount.ToString("F2", System.Globalization.CultureInfo.InvariantCulture); }
     }
 
     public class Text : Graphic
