@@ -55,7 +55,7 @@ public static partial class Scenes
         for (int i = 0; i < 4; i++)
             tutorial.panel[i] = i == 0 ? Make("Page_1", tutorial.transform) : Shut(Make("Page_" + (i + 1), tutorial.transform));
 
-        // In the menu, so it starts when the menu opens, after the repair video has taken the ad callbacks.
+        // In the menu, so it starts when the menu opens.
         FreeGold free = Make("FreeGold", level.canvas.transform, typeof(FreeGold)).GetComponent<FreeGold>();
         free.panelRandom = Shut(Make("panelRandom", free.transform, typeof(PrizeWheel)));
         free.panelRandom.GetComponent<PrizeWheel>().freeGold = free;

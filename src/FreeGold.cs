@@ -159,6 +159,7 @@ public class FreeGold : MonoBehaviour, IRewardedVideoAdListener
 
     public void Video()
     {
+        Appodeal.setRewardedVideoCallbacks(this);
         Appodeal.show(Appodeal.REWARDED_VIDEO);
         SoundGarage.PlayButtonClick();
 

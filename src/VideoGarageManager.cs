@@ -197,6 +197,7 @@ public class VideoGarageManager : MonoBehaviour, IRewardedVideoAdListener
 
 	public void PlayVideo()
 	{
+        Appodeal.setRewardedVideoCallbacks(this);
         Appodeal.show(Appodeal.REWARDED_VIDEO);
         SoundGarage.PlayButtonClick();
     }

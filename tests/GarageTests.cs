@@ -86,7 +86,8 @@ public class GarageTests
     {
         FreeGold.videoTimer = -1200;
         Play p = new Play().Start();
-        string printed = p.Run("wait 2.1", "tap FreeGold.Video", "tap PrizeWheel.Tap");
+        // After the garage's repair video, the free-gold video still pays the wheel.
+        string printed = p.Run("wait 2.1", "tap VideoRepair:VideoGarageManager.PlayVideo", "tap FreeGold.Video", "tap PrizeWheel.Tap");
         Assert.Contains("> ad shown: rewarded video", printed);
         Assert.Contains("[Canvas/Menu/FreeGold/panelRandom] shown", printed);
         int gold = ZPlayerPrefs.GetInt("Gold"), money = ZPlayerPrefs.GetInt("Money");

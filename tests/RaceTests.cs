@@ -407,13 +407,16 @@ public class RaceTests
         Play p = new Play();
         PlayerPrefs.SetInt("CurrentSlot", 1);
         ZPlayerPrefs.SetInt("Gold", 25);
-        p.Start().Run("wait 1");
+        p.Start().Run("wait 1.1");
         MyRaceButton maps = Play.Find<MyRaceButton>();
         Assert.False(maps.maps[0].interactable);
+        // The garage's video, played after the free-gold panel has started, pays its own bar, no prize wheel.
+        Assert.DoesNotContain("panelRandom", p.Run("tap VideoRepair:VideoGarageManager.PlayVideo"));
+        Assert.Equal(1, PlayerPrefs.GetInt("KeyBar_slot_1"));
         GameObject myRepair = maps.transform.parent.Find("PanelRepairMyRace").gameObject;
         myRepair.SetActive(true);
         p.Run("wait 0.02", "tap VideoRepairMyRace:VideoGarageManager.PlayVideo");
-        Assert.Equal(1, PlayerPrefs.GetInt("KeyBar_slot_1"));
+        Assert.Equal(2, PlayerPrefs.GetInt("KeyBar_slot_1"));
         Assert.True(Play.Find<RaceManager>().race.interactable);
 
         p.Run("tap PanelRepairMyRace:PanelRepair.GoldREpair", "wait 0.6");
