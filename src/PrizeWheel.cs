@@ -15,6 +15,7 @@ public class PrizeWheel : MonoBehaviour {
 			FreeGold.PrizeVideo (Random.Range (0, 6));
 		} else {
 			gameObject.SetActive (false);
+			freeGold.buttonVideo.SetActive (false);
 			freeGold.OpenPanel ();
 		}
 		stopped = !stopped;

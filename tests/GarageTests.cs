@@ -95,6 +95,7 @@ public class GarageTests
         printed = p.Run("tap PrizeWheel.Tap");
         Assert.Contains("[Canvas/Menu/FreeGold/panelRandom] hidden", printed);
         Assert.Contains("[Canvas/Menu/FreeGold/panelTime] shown", printed);
+        Assert.Contains("[Canvas/Menu/FreeGold/buttonVideo] hidden", printed);
         Assert.True(IconVideoFree.x);
         // A 20-minute cooldown; the device's real uptime may tick a second meanwhile.
         Assert.InRange(int.Parse(Play.Find<FreeGold>().min.text), 19, 20);
