@@ -172,6 +172,10 @@ namespace UnityEngine
         {
             if (go.isAsset)
                 return;
+            // Texts set while hidden come into view as they stand.
+            foreach (UI.Text t in go.GetComponentsInChildren<UI.Text>())
+                if (t.text != "")
+                    Show(t, "text \"" + t.text + "\"");
             foreach (MonoBehaviour mb in go.GetComponentsInChildren<MonoBehaviour>())
                 Wake(mb);
         }

@@ -71,7 +71,8 @@ namespace UnityEngine.UI
                 value = value ?? "";
                 if (value == m_Text) return;
                 m_Text = value;
-                EngineHost.Show(this, "text \"" + value + "\"");
+                if (gameObject.activeInHierarchy)
+                    EngineHost.Show(this, "text \"" + value + "\"");
             }
         }
     }
