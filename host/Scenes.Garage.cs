@@ -12,6 +12,15 @@ public static partial class Scenes
         return go;
     }
 
+    /// <summary>A countdown's panel under parent, hidden, with its minute and second texts inside it.</summary>
+    static GameObject TimePanel(Transform parent, out Text min, out Text sec)
+    {
+        GameObject panel = Shut(Make("panelTime", parent));
+        min = Make("min", panel.transform, typeof(Text)).GetComponent<Text>();
+        sec = Make("sec", panel.transform, typeof(Text)).GetComponent<Text>();
+        return panel;
+    }
+
     static partial void GarageCore()
     {
         Transform canvas = Obj("Canvas").transform;
@@ -60,7 +69,7 @@ public static partial class Scenes
         free.panelRandom = Shut(Make("panelRandom", free.transform, typeof(PrizeWheel)));
         free.panelRandom.GetComponent<PrizeWheel>().freeGold = free;
         free.buttonVideo = Shut(Make("buttonVideo", free.transform));
-        free.panelTime = Shut(Make("panelTime", free.transform));
+        free.panelTime = TimePanel(free.transform, out free.min, out free.sec);
 
         KeyCrash key = Make("KeyCrash", canvas, typeof(KeyCrash)).GetComponent<KeyCrash>();
         key.handle = Shut(Make("handle", key.transform));

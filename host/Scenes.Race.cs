@@ -54,10 +54,12 @@ public static partial class Scenes
         VideoGarageManager video = Make("VideoRepair", canvas, typeof(VideoGarageManager)).GetComponent<VideoGarageManager>();
         video.keyRepair = repair.keyCrash;
         video.panelRepair = repair.gameObject;
+        video.panelTime = TimePanel(video.transform, out video.min, out video.sec);
         VideoGarageManager myVideo = Make("VideoRepairMyRace", myRepair.transform, typeof(VideoGarageManager)).GetComponent<VideoGarageManager>();
         myVideo.myrace = true;
         myVideo.raceManager = tut.raceManager;
         myVideo.panelRepair = myRepair.gameObject;
+        myVideo.panelTime = TimePanel(myVideo.transform, out myVideo.min, out myVideo.sec);
     }
 
     /// <summary>The player's car as the race scenes spawn it: SaveParametrs, with the car's saved values,

@@ -89,6 +89,8 @@ public class GarageTests
         // After the garage's repair video, the free-gold video still pays the wheel.
         string printed = p.Run("wait 2.1", "tap VideoRepair:VideoGarageManager.PlayVideo", "tap FreeGold.Video", "tap PrizeWheel.Tap");
         Assert.Contains("> ad shown: rewarded video", printed);
+        // No countdown is shown yet, so none of its seconds print.
+        Assert.DoesNotContain("/sec]", printed);
         Assert.Contains("[Canvas/Menu/FreeGold/panelRandom] shown", printed);
         int gold = ZPlayerPrefs.GetInt("Gold"), money = ZPlayerPrefs.GetInt("Money");
         Assert.True(new[] { 1, 2, 4 }.Contains(gold) && money == 0 || new[] { 100, 200, 400 }.Contains(money) && gold == 0);
