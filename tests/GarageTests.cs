@@ -6,7 +6,7 @@ using Xunit;
 
 public class GarageTests
 {
-    static int Uptime()
+    internal static int Uptime()
     {
         return (int)(new AndroidJavaObject("android.os.SystemClock").CallStatic<long>("elapsedRealtime") / 1000);
     }

@@ -91,6 +91,8 @@ public class RaceTests
     {
         PlayerPrefs.SetInt("CurrentSlot", 1);
         PlayerPrefs.SetInt("KeyBar_slot_1", bars);
+        // Its refill clock starts now, so no bar refills before the panel opens.
+        PlayerPrefs.SetInt("UptimeRepairSlot_1", GarageTests.Uptime());
         p.Start().Run("wait 1");
         SaveParametrs saves = Play.Find<SaveParametrs>();
         saves.engine = 1;
@@ -111,6 +113,12 @@ public class RaceTests
         Assert.Matches("> scene (LoadCity|LoadCityReverce|LoadBridge|loadWarehouse)", p.Run("tap SponsorshipRace.Engine_1_Start", "wait 2"));
         Assert.Equal(1, SponsorshipRace.engineRace);
         Assert.Equal(2, RandomStartRace.lvlEnemy);
+    }
+
+    [Fact]
+    public void Sponsorship_WithEmptyRepairBarsTheRaceButtonsStayOff()
+    {
+        Assert.False(Sponsor(new Play(), 0).buttonRace[0].interactable);
     }
 
     /// <summary>Drives the player's car to the finish as a player would: out of neutral at the start,
