@@ -414,6 +414,7 @@ public class RaceTests
     {
         Play p = new Play();
         PlayerPrefs.SetInt("CurrentSlot", 1);
+        PlayerPrefs.SetInt("UptimeRepairSlot_1", GarageTests.Uptime());
         ZPlayerPrefs.SetInt("Gold", 25);
         p.Start().Run("wait 1.1");
         MyRaceButton maps = Play.Find<MyRaceButton>();
