@@ -6,7 +6,7 @@ using Xunit;
 
 public class GarageTests
 {
-    static int Uptime()
+    internal static int Uptime()
     {
         return (int)(new AndroidJavaObject("android.os.SystemClock").CallStatic<long>("elapsedRealtime") / 1000);
     }
@@ -86,14 +86,18 @@ public class GarageTests
     {
         FreeGold.videoTimer = -1200;
         Play p = new Play().Start();
-        string printed = p.Run("wait 2.1", "tap FreeGold.Video", "tap PrizeWheel.Tap");
+        // After the garage's repair video, the free-gold video still pays the wheel.
+        string printed = p.Run("wait 2.1", "tap VideoRepair:VideoGarageManager.PlayVideo", "tap FreeGold.Video", "tap PrizeWheel.Tap");
         Assert.Contains("> ad shown: rewarded video", printed);
+        // No countdown is shown yet, so none of its seconds print.
+        Assert.DoesNotContain("/sec]", printed);
         Assert.Contains("[Canvas/Menu/FreeGold/panelRandom] shown", printed);
         int gold = ZPlayerPrefs.GetInt("Gold"), money = ZPlayerPrefs.GetInt("Money");
         Assert.True(new[] { 1, 2, 4 }.Contains(gold) && money == 0 || new[] { 100, 200, 400 }.Contains(money) && gold == 0);
         printed = p.Run("tap PrizeWheel.Tap");
         Assert.Contains("[Canvas/Menu/FreeGold/panelRandom] hidden", printed);
         Assert.Contains("[Canvas/Menu/FreeGold/panelTime] shown", printed);
+        Assert.Contains("[Canvas/Menu/FreeGold/buttonVideo] hidden", printed);
         Assert.True(IconVideoFree.x);
         // A 20-minute cooldown; the device's real uptime may tick a second meanwhile.
         Assert.InRange(int.Parse(Play.Find<FreeGold>().min.text), 19, 20);

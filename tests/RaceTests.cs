@@ -100,6 +100,8 @@ public class RaceTests
     {
         PlayerPrefs.SetInt("CurrentSlot", 1);
         PlayerPrefs.SetInt("KeyBar_slot_1", bars);
+        // Its refill clock starts now, so no bar refills before the panel opens.
+        PlayerPrefs.SetInt("UptimeRepairSlot_1", GarageTests.Uptime());
         p.Start().Run("wait 1");
         SaveParametrs saves = Play.Find<SaveParametrs>();
         saves.engine = 1;
@@ -120,6 +122,12 @@ public class RaceTests
         Assert.Matches("> scene (LoadCity|LoadCityReverce|LoadBridge|loadWarehouse)", p.Run("tap SponsorshipRace.Engine_1_Start", "wait 2"));
         Assert.Equal(1, SponsorshipRace.engineRace);
         Assert.Equal(2, RandomStartRace.lvlEnemy);
+    }
+
+    [Fact]
+    public void Sponsorship_WithEmptyRepairBarsTheRaceButtonsStayOff()
+    {
+        Assert.False(Sponsor(new Play(), 0).buttonRace[0].interactable);
     }
 
     /// <summary>Drives the player's car to the finish as a player would: out of neutral at the start,
@@ -466,14 +474,18 @@ public class RaceTests
     {
         Play p = new Play();
         PlayerPrefs.SetInt("CurrentSlot", 1);
+        PlayerPrefs.SetInt("UptimeRepairSlot_1", GarageTests.Uptime());
         ZPlayerPrefs.SetInt("Gold", 25);
-        p.Start().Run("wait 1");
+        p.Start().Run("wait 1.1");
         MyRaceButton maps = Play.Find<MyRaceButton>();
         Assert.False(maps.maps[0].interactable);
+        // The garage's video, played after the free-gold panel has started, pays its own bar, no prize wheel.
+        Assert.DoesNotContain("panelRandom", p.Run("tap VideoRepair:VideoGarageManager.PlayVideo"));
+        Assert.Equal(1, PlayerPrefs.GetInt("KeyBar_slot_1"));
         GameObject myRepair = maps.transform.parent.Find("PanelRepairMyRace").gameObject;
         myRepair.SetActive(true);
         p.Run("wait 0.02", "tap VideoRepairMyRace:VideoGarageManager.PlayVideo");
-        Assert.Equal(1, PlayerPrefs.GetInt("KeyBar_slot_1"));
+        Assert.Equal(2, PlayerPrefs.GetInt("KeyBar_slot_1"));
         Assert.True(Play.Find<RaceManager>().race.interactable);
 
         p.Run("tap PanelRepairMyRace:PanelRepair.GoldREpair", "wait 0.6");

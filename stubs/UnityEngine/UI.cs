@@ -58,7 +58,7 @@ namespace UnityEngine.UI
             set
             {
                 value = Mathf.Clamp(value, 0, 1);
-                if (Fill(value) != Fill(m_FillAmount))
+                if (Fill(value) != Fill(m_FillAmount) && gameObject.activeInHierarchy)
                     EngineHost.Show(this, "fill " + Fill(value));
                 m_FillAmount = value;
             }
@@ -79,7 +79,8 @@ namespace UnityEngine.UI
                 value = value ?? "";
                 if (value == m_Text) return;
                 m_Text = value;
-                EngineHost.Show(this, "text \"" + value + "\"");
+                if (gameObject.activeInHierarchy)
+                    EngineHost.Show(this, "text \"" + value + "\"");
             }
         }
     }
