@@ -130,15 +130,16 @@ namespace UnityEngine
         static void Contacts()
         {
             List<BoxCollider> boxes = Boxes();
+            Rigidbody[] bodies = boxes.Select(Body).ToArray();
             // A loose body that a moving car runs into falls over where it stood, down onto the ground (y 0).
-            foreach (BoxCollider box in boxes)
+            for (int i = 0; i < boxes.Count; i++)
             {
-                Rigidbody rb = Body(box);
+                Rigidbody rb = bodies[i];
                 if (rb != null && rb.GetComponentsInChildren<WheelCollider>().Length == 0
-                    && boxes.Any(car => Body(car) != null && Body(car).velocity.magnitude > 0 && Overlap(box, car)))
+                    && Enumerable.Range(0, boxes.Count).Any(car => bodies[car] != null && bodies[car].velocity.magnitude > 0 && Overlap(boxes[i], boxes[car])))
                 {
                     rb.transform.rotation = Quaternion.Euler(new Vector3(90, 0, 0));
-                    rb.transform.position -= new Vector3(0, box.min.y, 0);
+                    rb.transform.position -= new Vector3(0, boxes[i].min.y, 0);
                 }
             }
             HashSet<(BoxCollider, BoxCollider)> now = new HashSet<(BoxCollider, BoxCollider)>();
@@ -147,7 +148,7 @@ namespace UnityEngine
                 {
                     BoxCollider a = boxes[i], b = boxes[j];
                     // Two boxes of one body, or of none, do not meet (two nulls compare equal).
-                    if (Body(a) == Body(b) || !Overlap(a, b))
+                    if (bodies[i] == bodies[j] || !Overlap(a, b))
                         continue;
                     (BoxCollider, BoxCollider) pair = touching.Contains((b, a)) ? (b, a) : (a, b);
                     now.Add(pair);
@@ -176,7 +177,8 @@ namespace UnityEngine
             float nearest = maxDistance;
             foreach (BoxCollider box in Boxes())
             {
-                float[] lo = { box.min.x, box.min.y, box.min.z }, hi = { box.max.x, box.max.y, box.max.z };
+                Vector3 min = box.min, max = box.max;
+                float[] lo = { min.x, min.y, min.z }, hi = { max.x, max.y, max.z };
                 float enter = float.MinValue, leave = float.MaxValue;
                 for (int k = 0; k < 3; k++)
                 {
