@@ -1,11 +1,12 @@
 using UnityEngine;
 
 /// <summary>
-/// The race's map and its end. restartBut counts the race's starts by video: 1 until the one restart a
-/// race may have by video. The race ends when the player's car reaches the finish: the place is 1 and
-/// the opponents ahead then; a free race won pays its win and moves the free race's stage on (the
-/// rivals it brings), lost takes its bet; a sponsorship race won marks its slot done on the car's save.
-/// The statistics count the race, the car loses a repair bar, and the garage loads again.
+/// The race's map and its end. restartBut counts the race's restarts by video: 1 until the first,
+/// back to 1 when the race ends, so the next race's VideoRestart takes the video's callbacks. The race
+/// ends when the player's car reaches the finish: the place is 1 and the opponents ahead then; a free
+/// race won pays its win and moves the free race's stage on (the rivals it brings), lost takes its bet;
+/// a sponsorship race won marks its slot done on the car's save. The statistics count the race, the car
+/// loses a repair bar, and the garage loads again.
 /// </summary>
 public class RaceStatistic : MonoBehaviour {
 
@@ -40,6 +41,7 @@ public class RaceStatistic : MonoBehaviour {
 			}
 		}
 		panel.position.text = place.ToString ();
+		restartBut = 1;
 
 		if (SponsorshipRace.sponsorship) {
 			if (place == 1) {

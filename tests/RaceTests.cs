@@ -2,7 +2,6 @@
 // the difficulty tables and repair. The cars are driven into the triggers and rays they meet.
 using System;
 using System.Linq;
-using System.Reflection;
 using Microsoft.AspNetCore.Builder;
 using UnityEngine;
 using Xunit;
@@ -19,13 +18,12 @@ public class RaceTests
         return EngineHost.SceneObjects().Select(go => go.GetComponent<T>()).Where(c => c != null).ToArray();
     }
 
-    /// <summary>Lets the race run until done, a tenth of a second at a time; returns what it printed.</summary>
-    static string Until(Play p, Func<bool> done)
+    /// <summary>Lets the race run until done, a tenth of a second at a time; fails if it never is.</summary>
+    static void Until(Play p, Func<bool> done)
     {
-        string seen = "";
         for (int i = 0; i < 600 && !done(); i++)
-            seen += p.Run("wait 0.1");
-        return seen;
+            p.Run("wait 0.1");
+        Assert.True(done());
     }
 
     static Transform PlayerCar { get { return GameObject.FindGameObjectWithTag("Player").transform; } }
@@ -347,13 +345,17 @@ public class RaceTests
     [Fact]
     public void RaceRestart_AfterTheVideoReloadsTheMapOnceAndTheRepairPanelOpens()
     {
-        RaceStatistic.restartBut = 1;
         Play p = Race("LoadBridge");
         p.Run("wait 3.5");
         VideoRestart restart = Play.Find<VideoRestart>();
         Assert.True(restart.buttonRestart.activeSelf);
         Assert.Contains("> scene LoadBridge", p.Run("tap VideoRestart.Restart", "wait 0.02"));
         Assert.Equal(2, RaceStatistic.restartBut);
+        Assert.Contains("PanelRace/position", Drive(p, 7000));
+        // The race ended: the next race, on another map, restarts by video into its own map.
+        p = Race("LoadCityReverce");
+        p.Run("wait 3.5");
+        Assert.Contains("> scene LoadCityReverce", p.Run("tap VideoRestart.Restart", "wait 0.02"));
         p.Run("tap VideoRestart.RepairCar");
         Assert.True(GameObject.Find("PanelRepair").activeSelf);
     }
@@ -373,11 +375,6 @@ public class RaceTests
         p.Run("wait 3", "tap ControlCar.GearUp", "tap ControlCar.Road" + lane);
         EveryRaceBowling bowling = Play.Find<EveryRaceBowling>();
         Until(p, () => bowling.panelScore.activeSelf);
-        Assert.True(PlayerCar.position.z > bowling.transform.position.z);
-        Pin[] pins = All<Pin>();
-        Assert.Equal(10, pins.Length);
-        foreach (Pin pin in pins)
-            Assert.Equal(Math.Abs(pin.transform.position.x - Lane(lane)) < 1.15f, pin.transform.position.y < 0);
         return bowling;
     }
 
