@@ -122,7 +122,7 @@ public class AiEnemy : MonoBehaviour {
 
     void FrontRay() {
         // Looks straight ahead for frontDistance units. Only traffic and barrier tags count as
-        // something to avoid. Any other hit, and also a miss, leaves frontBarrier at true.
+        // something to avoid. Any other hit, and also a miss, sets frontBarrier back to true.
         if (Physics.Raycast(myTransform.position + forw, myTransform.forward, out hit, frontDistance)) {
             if (hit.collider.gameObject.CompareTag("TrafficCar") || hit.collider.gameObject.CompareTag("Barier") || hit.collider.gameObject.CompareTag("BarierSign")) {
                 // While an obstacle is ahead, frontBarrier is false, so Update skips the
@@ -257,6 +257,7 @@ public class AiEnemy : MonoBehaviour {
                     }
                 }
             }
+            else frontBarrier = true;
         }
         else frontBarrier = true;
     }
@@ -488,17 +489,16 @@ public class AiEnemy : MonoBehaviour {
         // Boost only applies from gear 4 up. In lower gears the sound flag is cleared and n2o_2 is
         // set to true on every frame.
         if (carController.currentGear >= 4) {
-            // The timer stops counting down once it is no longer positive. The last step can leave
-            // it slightly negative, for example 0.01 minus a 0.016 frame gives -0.006, and that
-            // ends the boost.
+            // The timer stops counting down once it is no longer positive, and the boost ends with
+            // it; the last step can leave it slightly negative, for example 0.01 minus a 0.016
+            // frame gives -0.006.
             if (carController.n2oTime > 0)
                 carController.n2oTime -= Time.deltaTime / 1;
-            // A timer of exactly 0 still gets one more push, because the test is >= 0.
-            if (carController.n2oTime >= 0) {
+            if (carController.n2oTime > 0) {
                 // The acceleration is spread over timeN2o, so it must not be zero. For example,
-                // n2oPower 30 and timeN2o 3 add 10 units/s² along the car's forward direction on
-                // every frame.
-                rb.AddForce(myTransform.forward * (carController.n2oPower / controlCar.timeN2o), ForceMode.Acceleration);
+                // n2oPower 30 and timeN2o 3 add 10 units/s² along the car's forward direction,
+                // shared out over the frames of each physics step.
+                rb.AddForce(myTransform.forward * (carController.n2oPower / controlCar.timeN2o) * (Time.deltaTime / Time.fixedDeltaTime), ForceMode.Acceleration);
                 controlCar.n2o_2 = false;
             }
             else {

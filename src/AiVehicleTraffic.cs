@@ -46,13 +46,15 @@ public class AiVehicleTraffic : MonoBehaviour
 
 		Debug.DrawLine (myTransform.position, line4 [currentPoint].position, Color.blue);
 
-		// Within distancePoint (3 by default), the car moves on to the next waypoint.
+		// Within distancePoint (3 by default), the car moves on to the next waypoint; after the last it
+		// runs the list again from the first.
 		if (localPos.magnitude <= distancePoint) {
-			currentPoint++;
+			currentPoint = (currentPoint + 1) % line4.Count;
 		}
-		myTransform.Translate (myTransform.forward * Time.deltaTime * speed);
+		myTransform.Translate (Vector3.forward * Time.deltaTime * speed);
 
-		float angleZ = myTransform.eulerAngles.y * Time.deltaTime * speedRotate + myTransform.eulerAngles.y;
+		// Turns toward the waypoint, by its bearing times speedRotate a second.
+		float angleZ = Mathf.Atan2 (localPos.x, localPos.z) * Mathf.Rad2Deg * Time.deltaTime * speedRotate + myTransform.eulerAngles.y;
 
 		myTransform.eulerAngles = new Vector3(myTransform.eulerAngles.x, angleZ, myTransform.eulerAngles.z);
 

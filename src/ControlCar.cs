@@ -56,7 +56,7 @@ public class ControlCar : MonoBehaviour {
 		if (nos) {
 			carController.n2oTime -= Time.deltaTime;
 			if (carController.n2oTime >= 0) {
-				GetComponent<Rigidbody> ().AddForce (transform.forward * (carController.n2oPower / timeN2o), ForceMode.Acceleration);
+				GetComponent<Rigidbody> ().AddForce (transform.forward * (carController.n2oPower / timeN2o) * (Time.deltaTime / Time.fixedDeltaTime), ForceMode.Acceleration);
 				n2o_2 = false;
 			} else {
 				GetComponent<SoundCar> ().nosSound = false;

@@ -19,8 +19,8 @@ public class EveryRaceBowling : MonoBehaviour {
     public static EveryRaceBowling instance;
     public Text[] scoreAttemptText;
     /// <summary>
-    /// One slot per attempt, indexed by attempt 0..9; the total is the sum of all ten, so stale
-    /// values from an earlier series count unless cleared.
+    /// One slot per attempt, indexed by attempt 0..9; the total is the sum of all ten. Leaving for
+    /// the menu clears them with attempt, so the next series starts anew.
     /// </summary>
     public static int[] scoreAtempt = new int[10];
     /// <summary>
@@ -188,9 +188,9 @@ public class EveryRaceBowling : MonoBehaviour {
 
     public void NextButton()
     {
-        // attempt reaches 10 only after the tenth score panel; any earlier value loads the next
-        // bowling attempt.
-        if(attempt == 10)
+        // attempt reaches 10 after the tenth score panel (11 if an attempt was skipped from the
+        // pause menu); any earlier value loads the next bowling attempt.
+        if(attempt >= 10)
         {
             // With ten attempts of at most 15 points each (10 pins plus 5 bonus), 100 needs close
             // to all pins every time.
@@ -500,6 +500,10 @@ public class EveryRaceBowling : MonoBehaviour {
 
     void LoadMenuScene()
     {
+        // Leaving for the menu ends the series.
+        attempt = 0;
+        scoreAtempt = new int[10];
+        strike = false;
         Application.LoadLevelAsync("LoadMenu");
         Time.timeScale = 1;
     }

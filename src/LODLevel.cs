@@ -11,7 +11,7 @@ public class LODLevel : MonoBehaviour
 	public GameObject frontLight;
 	public GameObject soundCar;
 	public GameObject canvas;
-	private bool lod = true;
+	private bool lod = false;
 	private SoundCar sound;
 	public bool enemy;
 	private int quality;
@@ -83,8 +83,9 @@ public class LODLevel : MonoBehaviour
 
 		float getDistance = Vector3.Distance (myTransform.position, cameraTransform.position);
 
-		// lod is true while the extras are off. Each branch runs once per crossing of distanceLOD,
-		// not every frame. At exactly distanceLOD, neither branch runs.
+		// lod is true while the extras are off; it starts false, as Start may have turned them on.
+		// Each branch runs once per crossing of distanceLOD, not every frame. At exactly
+		// distanceLOD, neither branch runs.
 		if (getDistance < distanceLOD && lod == true) {
 			if(shaodowowow == 1){
 				shadowCar.SetActive(true);

@@ -192,7 +192,8 @@ public class RandomStartRace : MonoBehaviour
         }
         else
         {
-            randomName2 = UnityEngine.Random.Range(0, nameRacers.Length);
+            while (randomName2 == randomName)
+                randomName2 = UnityEngine.Random.Range(0, nameRacers.Length);
             racer_2.text = nameRacers[randomName2].ToString();
         }
         if (randomName3 != randomName && randomName3 != randomName2)
@@ -201,7 +202,8 @@ public class RandomStartRace : MonoBehaviour
         }
         else
         {
-            randomName3 = UnityEngine.Random.Range(0, nameRacers.Length);
+            while (randomName3 == randomName || randomName3 == randomName2)
+                randomName3 = UnityEngine.Random.Range(0, nameRacers.Length);
             racer_3.text = nameRacers[randomName3].ToString();
         }
 

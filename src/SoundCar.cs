@@ -112,8 +112,8 @@ public class SoundCar : MonoBehaviour
         // Redline effects and the explosion are only for the player's car, not AI cars.
         if (!controlCar.ai)
         {
-            // The exhaust effect plays when rpm is at least 600 above powerRpm while gearUp2 is 1.
-            if (carController.rpm >= carController.powerRpm + 600 && controlCar.gearUp2 == 1)
+            // The exhaust effect plays through when rpm is at least 600 above powerRpm while gearUp2 is 1.
+            if (carController.rpm >= carController.powerRpm + 600 && controlCar.gearUp2 == 1 && !excEffect.isPlaying)
                 excEffect.Play();
 
             if (carController.redZ == 1)
@@ -146,7 +146,6 @@ public class SoundCar : MonoBehaviour
             {
                 nos.Stop();
                 noss = true;
-                nosSound = true;
             }
 
             //нитро буст
@@ -165,7 +164,9 @@ public class SoundCar : MonoBehaviour
             }
 
             //управление оборотами
-            EngineSoundPlay();
+            // A blown engine (the player's red zone, muted above) stays silent.
+            if (controlCar.ai || carController.redZ != 1)
+                EngineSoundPlay();
         }
     }
 

@@ -293,8 +293,20 @@ public class RaceTests
         Assert.Equal(0, traffic.WheelColliders[0].motorTorque);
         Assert.True(traffic.WheelColliders[0].steerAngle < 0);
 
-        p.Run("wait 2");
-        Assert.Equal(1, Play.Find<AiVehicleTraffic>().currentPoint);
+        // The bus, turned off its lane, steers back to its next waypoint; after the last it starts the list again.
+        AiVehicleTraffic bus = Play.Find<AiVehicleTraffic>();
+        bus.transform.eulerAngles = new Vector3(0, 30, 0);
+        Vector3 at = bus.transform.position;
+        p.Run("wait 0.1");
+        Vector3 moved = bus.transform.position - at;
+        Assert.True(moved.z > moved.x && moved.x > 0);
+        p.Run("wait 1.9");
+        Assert.Equal(1, bus.currentPoint);
+        bus.currentPoint = 49;
+        bus.transform.position = GameObject.Find("point_50").transform.position;
+        p.Run("wait 0.02");
+        Assert.Equal(0, bus.currentPoint);
+        Assert.Empty(EngineHost.Exceptions);
 
         // The player drives by: the stopped car in the next lane sounds its horn while it passes and
         // for a second after; the one ahead in its lane is heard as the player catches it.
@@ -397,6 +409,16 @@ public class RaceTests
         bowling = Bowl(p, 3);
         Assert.Equal("1", bowling.scoreAttemptText[1].text);
         Assert.Equal("7", bowling.totalScoreText.text);
+
+        // The tenth attempt skipped from the pause menu: the next score panel ends the series, and the
+        // next series counts from its own first attempt.
+        EveryRaceBowling.attempt = 9;
+        p.Run("tap EveryRaceBowling.Pause", "tap EveryRaceBowling.NextPause", "wait 1.5");
+        Bowl(p, 2);
+        Assert.Contains("> scene LoadMenu", p.Run("tap EveryRaceBowling.NextButton", "wait 1.5"));
+        bowling = Bowl(p, 2);
+        Assert.Equal("6", bowling.totalScoreText.text);
+        Assert.Equal(1, EveryRaceBowling.attempt);
     }
 
     [Fact]

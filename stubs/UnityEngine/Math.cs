@@ -162,6 +162,8 @@ namespace UnityEngine
 
         public static float Floor(float f) { return (float)Math.Floor(f); }
 
+        public static float Atan2(float y, float x) { return (float)Math.Atan2(y, x); }
+
         public static float Clamp(float value, float min, float max)
         {
             if (value < min) value = min;

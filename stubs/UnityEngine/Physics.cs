@@ -1,10 +1,11 @@
 // Stand-in for the Unity engine: physics holds the values set on it and simulates one plain motion: a wheel's
 // motor torque, less its brake torque, spins it up against a drag that grows with its speed, and the Rigidbody it
-// belongs to moves forward at its fastest (driven) wheel's rim speed, turned by its steered wheels; an
-// AddForce (Acceleration) adds to that speed. And plain contacts: a BoxCollider's box stands where its object
-// stands (rotation ignored); boxes that start or stop overlapping, one of them a Rigidbody's, get
-// OnTriggerEnter / OnTriggerExit; a loose Rigidbody (no wheels) that a moving car runs into falls over where it
-// stood; a ray hits the nearest box. Nothing pushes anything: cars pass through each other.
+// belongs to moves forward at its fastest (driven) wheel's rim speed, turned by its steered wheels; each
+// AddForce (Acceleration) adds to that speed as over one physics step (fixedDeltaTime). And plain contacts:
+// a BoxCollider's box stands where its object stands (rotation ignored); boxes that start or stop overlapping,
+// one of them a Rigidbody's, get OnTriggerEnter / OnTriggerExit; a loose Rigidbody (no wheels) that a moving car
+// runs into falls over where it stood; a ray hits the nearest box. Nothing pushes anything: cars pass through
+// each other.
 using System.Collections.Generic;
 using System.Linq;
 
@@ -92,7 +93,7 @@ namespace UnityEngine
                 foreach (WheelCollider w in wheels)
                 {
                     float v = w.rpm * 2 * Mathf.PI / 60 * w.radius;
-                    v = System.Math.Max(0, v + ((w.motorTorque - w.brakeTorque) / (w.radius * Mass) - Drag * v * v + push) * dt);
+                    v = System.Math.Max(0, v + ((w.motorTorque - w.brakeTorque) / (w.radius * Mass) - Drag * v * v) * dt + push * Time.fixedDeltaTime);
                     w.rpm = v / w.radius * 60 / (2 * Mathf.PI);
                     speed = System.Math.Max(speed, v);
                     if (System.Math.Abs(w.steerAngle) > System.Math.Abs(steer))
