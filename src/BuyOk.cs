@@ -155,17 +155,17 @@ public class BuyOk : MonoBehaviour {
 
     void Update () {
         if (!stop && !pause) {
-            // value starts at 0 and grows by xx each frame, so the text reads stored minus bought
-            // plus what has been counted so far.
+            // value starts at 0 and grows by xx each frame for speedText frames, so the text reads
+            // stored minus bought plus what has been counted so far.
             gold.text = (value + ZPlayerPrefs.GetInt ("Gold") - goldBuy).ToString ("F0");
             money.text = (value + ZPlayerPrefs.GetInt ("Money") - moneyBuy).ToString ("F0");
             // The kit panel uses its own counters val_1 and val_2 so gold and money can count at
             // different rates.
             gold_1.text = (val_1 + ZPlayerPrefs.GetInt ("Gold") - goldBuy).ToString ("F0");
             money_1.text = (val_2 + ZPlayerPrefs.GetInt ("Money") - moneyBuy).ToString ("F0");
-            value += xx;
-            val_1 += xx_1;
-            val_2 += xx_2;
+            value = Mathf.Min (value + xx, xx * speedText);
+            val_1 = Mathf.Min (val_1 + xx_1, xx_1 * speedText);
+            val_2 = Mathf.Min (val_2 + xx_2, xx_2 * speedText);
         }
 
     }

@@ -59,13 +59,12 @@ public class CoolingManager : MonoBehaviour {
 				rpCar = cars.GetComponent<RPcar> ();
 				saves = cars.GetComponentInChildren<SaveParametrs>();
                 moneySale = 0;
-                // moneySale is reset before NextFrame adds to it; NextFrame also runs again after
-                // each install, so moneySale builds up again from that value.
                 StartCoroutine(NextFrame());
 			}
-			// Resetting to 0 means Instal does nothing part-specific until a part button is
+			// Resetting to 0 means Instal fits nothing and takes no Money until a part button is
 			// pressed.
 			instalDetal = 0;
+			moneyDetal = 0;
 		}
 
 		public void DeleteCar()
@@ -78,6 +77,8 @@ public class CoolingManager : MonoBehaviour {
 			// Waits until the end of the frame so the car components found in GreatCar have
 			// finished their own setup before their prices are read.
 			yield return new WaitForEndOfFrame();
+			// Summed anew on each refresh, also the one after an install.
+			moneySale = 0;
 			priceText[0].text = rpCar.priceCooling[0].ToString ();
 			priceText[1].text = rpCar.priceCooling[1].ToString ();
 			priceText[2].text = rpCar.priceCooling[2].ToString ();

@@ -39,8 +39,9 @@ public class FindButtonStyling : MonoBehaviour
 
     IEnumerator FinfCar()
     {
-        // With no Player-tagged object, this ends without waiting and car stays null for the later
-        // steps.
+        // Waits for the Player-tagged car, which SaveParametrs may spawn after this starts.
+        while (GameObject.FindGameObjectWithTag("Player") == null)
+            yield return null;
         car = GameObject.FindGameObjectWithTag("Player");
         if (car != null)
         {

@@ -83,8 +83,9 @@ public class Nitrous : MonoBehaviour
 				StartCoroutine(NextFrame());
 			}
 			
-			// Clears the selection so Instal with no slot picked changes nothing.
+			// Clears the selection so Instal with no slot picked fits nothing and takes no money.
 			instalDetal = 0;
+			moneyDetal = 0;
 	}
 
 	public void DeleteCar()
@@ -93,12 +94,12 @@ public class Nitrous : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Rebuilds the six slots. Each refresh adds to moneySale again without resetting it, so it
-	/// matches the fitted total only when called right after GreatCar.
+	/// Rebuilds the six slots. Each refresh sums moneySale anew from the fitted slots.
 	/// </summary>
 	public IEnumerator NextFrame()
 	{
 		yield return new WaitForEndOfFrame();
+		moneySale = 0;
 
 		priceText[0].text = rpCar.priceNitro[0].ToString();
 		priceText[1].text = rpCar.priceNitro[1].ToString();

@@ -37,7 +37,7 @@ public class OpenDetalManager : MonoBehaviour
     public GameObject mass; // ОТКРЫТИЕ МАССЫ
     public GameObject cooling;  // ОТКРЫТИЕ ДЕТАЛИ СИСТЕМЫ ОХЛАЖДЕНИЯ
     /// <summary>
-    /// Per-part flags meaning "flagged this session as unlocked and unseen". They are set in the
+    /// Per-part flags meaning "flagged in the last pass as unlocked and unseen". They are set in the
     /// category checks and read only by the Open methods. They are not saved; the saved seen state
     /// lives in PlayerPrefs under the car name plus part key.
     /// </summary>
@@ -133,10 +133,20 @@ public class OpenDetalManager : MonoBehaviour
             // throws and no category is checked.
             rpCar = car.GetComponent<RPcar>();
             nameCar = car.GetComponent<CarController>().nameCar;
-            // Every marker is switched off first, so after this pass only categories that still
-            // have an unseen unlocked part show one. Without this, a marker cleared in another
-            // session would stay lit.
+            // Every marker and flag is cleared first, so after this pass only categories that
+            // still have an unseen unlocked part show one, and an Open method marks only this
+            // car's flagged parts. Without this, a marker cleared in another session would stay lit.
             AllFalse();
+            engine_0 = engine_1 = engine_2 = engine_3 = engine_4 = false;
+            tunEngine_0 = tunEngine_1 = tunEngine_2 = tunEngine_3 = tunEngine_4 = false;
+            tunEngine_5 = tunEngine_6 = tunEngine_7 = tunEngine_8 = tunEngine_9 = false;
+            transmisiion_0 = transmisiion_1 = transmisiion_2 = transmisiion_3 = transmisiion_4 = transmisiion_5 = false;
+            suspension_0 = suspension_1 = suspension_2 = suspension_3 = false;
+            turbine_0 = turbine_1 = turbine_2 = turbine_3 = turbine_4 = turbine_5 = false;
+            tires_0 = tires_1 = tires_2 = tires_3 = tires_4 = tires_5 = false;
+            nitro_0 = nitro_1 = nitro_2 = nitro_3 = nitro_4 = nitro_5 = false;
+            mass_0 = mass_1 = mass_2 = mass_3 = mass_4 = mass_5 = false;
+            cooling_0 = cooling_1 = cooling_2 = cooling_3 = cooling_4 = cooling_5 = false;
             // Each call below indexes its RPcar array by a fixed count: engineRp 5, tunEngineRp
             // 10, gearRp 6, suspensionRp 4, and turboRp, tiresRp, nitroRp, massRp and coolingRp 6
             // each. A shorter array throws here, and every category after it in this list is then

@@ -142,7 +142,8 @@ public class VinilsPosition : MonoBehaviour
 				GameObject slider = managerVinil.GetComponent<ManagerVinils> ().panelColor.transform.Find ("SliderColor").gameObject;
 				sliderPicker = slider.GetComponent<HsvSliderPicker> ();
 
-				// Listeners are added per decal, so every live decal reacts to back and install.
+				// Listeners are added per decal, so every live decal reacts to back and install;
+				// OnDestroy takes them off again.
 				managerVinil.GetComponent<ButtonVilnilManager> ().back.GetComponent<Button> ().onClick.AddListener (QuitScene);
 				managerVinil.GetComponent<ButtonVilnilManager> ().back2.GetComponent<Button> ().onClick.AddListener (QuitScene);
 				managerVinil.GetComponent<ButtonVilnilManager> ().buttonInstallVinil.GetComponent<Button> ().onClick.AddListener (Save);
@@ -196,6 +197,19 @@ public class VinilsPosition : MonoBehaviour
 	public void Save()
 	{
 		save_vinil = true;
+	}
+
+	// Takes this decal's handlers off the shared buttons and frees its material.
+	void OnDestroy ()
+	{
+		Destroy (mat);
+		if (managerVinil != null)
+		{
+			ButtonVilnilManager buttons = managerVinil.GetComponent<ButtonVilnilManager> ();
+			buttons.back.GetComponent<Button> ().onClick.RemoveListener (QuitScene);
+			buttons.back2.GetComponent<Button> ().onClick.RemoveListener (QuitScene);
+			buttons.buttonInstallVinil.GetComponent<Button> ().onClick.RemoveListener (Save);
+		}
 	}
 	
 	/// <summary>

@@ -58,6 +58,11 @@ public class CarTests
         Play p = Garage(rp: 300);
         Assert.Contains("[ManagerScene/nitro] shown", p.Out.ToString());
         Assert.Contains("[ManagerScene/nitro] hidden", p.Run("tap OpenDetalManager.OpenNitro"));
+        // Another car, whose first nitro stage needs more reputation: opening nitro marks none of its parts seen.
+        Play.Find<CarController>().nameCar = "car2";
+        Play.Find<RPcar>().nitroRp[0] = 500;
+        p.Run("tap OpenDetalManager.Upd", "wait 1.1", "tap OpenDetalManager.OpenNitro");
+        Assert.Equal(0, PlayerPrefs.GetInt("car2nitro_0"));
 
         string again = Restart().Out.ToString();
         Assert.Contains("[ManagerScene/tuning] shown", again);
@@ -70,7 +75,10 @@ public class CarTests
         Play p = Garage(money: 2000, rp: 300);
         p.Run("tap Nitrous.GreatCar", "wait 0.1");
         Assert.Contains("[Nitrous/instalButton] shown", p.Run("tap Nitrous.Button1"));
-        string installed = p.Run("tap Nitrous.Instal", "wait 0.2");
+        // The car set up again with the install button still shown: installing then fits and takes nothing.
+        p.Run("tap Nitrous.GreatCar", "tap Nitrous.Instal", "wait 0.1");
+        Assert.Equal(2000, ZPlayerPrefs.GetInt("Money"));
+        string installed = p.Run("tap Nitrous.Button1", "tap Nitrous.Instal", "wait 0.2");
         Assert.Equal(500, ZPlayerPrefs.GetInt("Money"));
         Assert.Contains("[Nitrous/instaled[0]] shown", installed);
         Assert.Contains("[ManagerScene/rating] text \"2200\"", installed);
@@ -91,24 +99,27 @@ public class CarTests
     {
         Play p = Garage(gold: 60);
         Saves.nitroPrototype = 1;
+        Saves.n2o_1 = 1;
         p.Run("tap Nitrous.GreatCar", "tap Nitrous.OpenNitro");
         Assert.Contains("[Nitrous/instalPrototype] shown", p.Run("tap Nitrous.ButtonPrototype"));
         string installed = p.Run("tap Nitrous.GoldBuy", "tap Nitrous.InstalFree");
         Assert.Equal(10, ZPlayerPrefs.GetInt("Gold"));
         Assert.Contains("[Nitrous/inst6] shown", installed);
         Assert.Equal(1, Saves.n2o_7);
+        // The prototype has no money price: the fitted stage alone is counted, once.
+        Assert.Equal(1500, Play.Find<Nitrous>().moneySale);
     }
 
     [Fact]
     public void CoolingStage_IsInstalledAndResoldAtItsCoolingPrice()
     {
         Play p = Garage(money: 1000, rp: 200);
+        Saves.cooling_2 = 1;
         p.Run("tap CoolingManager.GreatCar", "wait 0.1", "tap CoolingManager.Button1", "tap CoolingManager.Instal", "wait 0.2");
         Assert.Equal(0, ZPlayerPrefs.GetInt("Money"));
         Assert.Equal(1, Saves.cooling_1);
-
-        p.Run("tap CoolingManager.GreatCar", "wait 0.1");
-        Assert.Equal(1000, Play.Find<CoolingManager>().moneySale);
+        // Both fitted parts at their cooling prices, counted once after the install.
+        Assert.Equal(3200, Play.Find<CoolingManager>().moneySale);
     }
 
     [Fact]

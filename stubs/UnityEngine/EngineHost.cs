@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine: what the Unity player does between the scripts. It keeps the scene,
-// runs Awake/Start/Update in Unity's order, Invoke, coroutines, deferred Destroy and scene loading, fills
-// unset Inspector references with blank placeholders, and prints what the player would see.
+// runs Awake/Start/Update/OnDestroy in Unity's order, Invoke, coroutines, deferred Destroy and scene loading,
+// fills unset Inspector references with blank placeholders, and prints what the player would see.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -226,6 +226,8 @@ namespace UnityEngine
 
         static void DestroyComponent(Component c)
         {
+            if (c is MonoBehaviour awake && awake.awoken)
+                Send(awake, "OnDestroy");
             c.destroyed = true;
             if (c is MonoBehaviour mb)
             {
