@@ -35,6 +35,8 @@ public class DayMoney : MonoBehaviour
 
 	public void Ok ()
 	{
+		// A second tap before the panel is gone pays nothing.
+		if (IsInvoking ("Off")) return;
 		ZPlayerPrefs.SetInt ("Gold", ZPlayerPrefs.GetInt ("Gold") + gold);
 		ZPlayerPrefs.SetInt ("Money", ZPlayerPrefs.GetInt ("Money") + money);
 		GoldManager.UpdateGold ();

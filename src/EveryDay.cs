@@ -15,9 +15,9 @@ public class EveryDay : MonoBehaviour
     }
     void Comprasion()
     {
-        // DayOfYear runs from 1 to 366, so the parse gives back the same integer. Every "new day"
+        // Days since 1 January 1970, so the count goes on across the new year. Every "new day"
         // test below compares this number with the stored TimeDayAward.
-        string day = System.DateTime.Now.DayOfYear.ToString();
+        string day = (System.DateTime.Now.Date - new System.DateTime(1970, 1, 1)).Days.ToString();
         int dayYear = int.Parse(day);
 
         // A missing key reads as 0, so a fresh install takes this branch. It stores today and the
@@ -30,7 +30,7 @@ public class EveryDay : MonoBehaviour
             PlayerPrefs.SetInt("DayStart", 1);
         }
         
-        // This runs once per streak start. It needs a later day of year and more than 10800
+        // This runs once per streak start. It needs a later day and more than 10800
         // seconds (three hours) of uptime past the baseline. It then sets the streak to 1 and
         // moves DayStart to 2, so this block is skipped until a reset puts DayStart back to 0.
         if (PlayerPrefs.GetInt("DayStart") == 1 && dayYear > ZPlayerPrefs.GetInt("TimeDayAward") && KeyCrash.androidUptime > ZPlayerPrefs.GetInt("AndroidTimeAward") + 10800)
@@ -170,13 +170,13 @@ public class EveryDay : MonoBehaviour
 
     }
     /// <summary>
-    /// This records today's day of year and the current uptime as the new baseline. After it runs,
-    /// Comprasion shows no panel until the day of year is higher and uptime has grown by more than
+    /// This records today's day count and the current uptime as the new baseline. After it runs,
+    /// Comprasion shows no panel until the day count is higher and uptime has grown by more than
     /// 10800 seconds, or has reset through a restart.
     /// </summary>
     public static void SetTime()
     {
-        string day = System.DateTime.Now.DayOfYear.ToString();
+        string day = (System.DateTime.Now.Date - new System.DateTime(1970, 1, 1)).Days.ToString();
         int dayYear = int.Parse(day);
         ZPlayerPrefs.SetInt("TimeDayAward", dayYear);
         ZPlayerPrefs.SetInt("AndroidTimeAward", KeyCrash.androidUptime);
@@ -190,7 +190,7 @@ public class EveryDay : MonoBehaviour
 	void Day_1()
     {
         Vector3 position = new Vector3(394.5f, 222, 0f);
-        Quaternion rotation = new Quaternion(0f, 0f, 0f, 0f);
+        Quaternion rotation = Quaternion.identity;
         // The "as GameObject" cast gives null if the loaded asset is not a GameObject. In that
         // case, GetComponent on the next line throws.
         GameObject go = Instantiate(Resources.Load("UI/Garage/CanvasFreeEveryDay", typeof(GameObject)), position, rotation) as GameObject;
@@ -207,7 +207,7 @@ public class EveryDay : MonoBehaviour
     void Day_2()
     {
         Vector3 position = new Vector3(394.5f, 222, 0f);
-        Quaternion rotation = new Quaternion(0f, 0f, 0f, 0f);
+        Quaternion rotation = Quaternion.identity;
         GameObject go = Instantiate(Resources.Load("UI/Garage/CanvasFreeEveryDay", typeof(GameObject)), position, rotation) as GameObject;
         go.GetComponent<DayMoney>().gold = 2;
         go.GetComponent<DayMoney>().money = 500;
@@ -216,7 +216,7 @@ public class EveryDay : MonoBehaviour
     void Day_3()
     {
         Vector3 position = new Vector3(394.5f, 222, 0f);
-        Quaternion rotation = new Quaternion(0f, 0f, 0f, 0f);
+        Quaternion rotation = Quaternion.identity;
         GameObject go = Instantiate(Resources.Load("UI/Garage/CanvasFreeEveryDay", typeof(GameObject)), position, rotation) as GameObject;
         go.GetComponent<DayMoney>().gold = 3;
         go.GetComponent<DayMoney>().money = 800;
@@ -228,7 +228,7 @@ public class EveryDay : MonoBehaviour
     void Day_4()
     {
         Vector3 position = new Vector3(394.5f, 222, 0f);
-        Quaternion rotation = new Quaternion(0f, 0f, 0f, 0f);
+        Quaternion rotation = Quaternion.identity;
         GameObject go = Instantiate(Resources.Load("UI/Garage/CanvasFreeEveryDay", typeof(GameObject)), position, rotation) as GameObject;
         go.GetComponent<DayMoney>().gold = 4;
         go.GetComponent<DayMoney>().money = 1100;
@@ -237,7 +237,7 @@ public class EveryDay : MonoBehaviour
     void Day_5()
     {
         Vector3 position = new Vector3(394.5f, 222, 0f);
-        Quaternion rotation = new Quaternion(0f, 0f, 0f, 0f);
+        Quaternion rotation = Quaternion.identity;
         GameObject go = Instantiate(Resources.Load("UI/Garage/CanvasFreeEveryDay", typeof(GameObject)), position, rotation) as GameObject;
         go.GetComponent<DayMoney>().gold = 5;
         go.GetComponent<DayMoney>().money = 1300;
@@ -246,7 +246,7 @@ public class EveryDay : MonoBehaviour
     void Day_6()
     {
         Vector3 position = new Vector3(394.5f, 222, 0f);
-        Quaternion rotation = new Quaternion(0f, 0f, 0f, 0f);
+        Quaternion rotation = Quaternion.identity;
         GameObject go = Instantiate(Resources.Load("UI/Garage/CanvasFreeEveryDay", typeof(GameObject)), position, rotation) as GameObject;
         go.GetComponent<DayMoney>().gold = 6;
         go.GetComponent<DayMoney>().money = 1600;
@@ -258,7 +258,7 @@ public class EveryDay : MonoBehaviour
     void Day_7()
     {
         Vector3 position = new Vector3(394.5f, 222, 0f);
-        Quaternion rotation = new Quaternion(0f, 0f, 0f, 0f);
+        Quaternion rotation = Quaternion.identity;
         GameObject go = Instantiate(Resources.Load("UI/Garage/CanvasFreeEveryDay", typeof(GameObject)), position, rotation) as GameObject;
         go.GetComponent<DayMoney>().gold = 7;
         go.GetComponent<DayMoney>().money = 1800;
@@ -267,7 +267,7 @@ public class EveryDay : MonoBehaviour
     void Day_8()
     {
         Vector3 position = new Vector3(394.5f, 222, 0f);
-        Quaternion rotation = new Quaternion(0f, 0f, 0f, 0f);
+        Quaternion rotation = Quaternion.identity;
         GameObject go = Instantiate(Resources.Load("UI/Garage/CanvasFreeEveryDay", typeof(GameObject)), position, rotation) as GameObject;
         go.GetComponent<DayMoney>().gold = 8;
         go.GetComponent<DayMoney>().money = 2000;
@@ -276,7 +276,7 @@ public class EveryDay : MonoBehaviour
     void Day_9()
     {
         Vector3 position = new Vector3(394.5f, 222, 0f);
-        Quaternion rotation = new Quaternion(0f, 0f, 0f, 0f);
+        Quaternion rotation = Quaternion.identity;
         GameObject go = Instantiate(Resources.Load("UI/Garage/CanvasFreeEveryDay", typeof(GameObject)), position, rotation) as GameObject;
         go.GetComponent<DayMoney>().gold = 9;
         go.GetComponent<DayMoney>().money = 2300;
@@ -288,7 +288,7 @@ public class EveryDay : MonoBehaviour
     void Day_10()
     {
         Vector3 position = new Vector3(394.5f, 222, 0f);
-        Quaternion rotation = new Quaternion(0f, 0f, 0f, 0f);
+        Quaternion rotation = Quaternion.identity;
         GameObject go = Instantiate(Resources.Load("UI/Garage/CanvasFreeEveryDay", typeof(GameObject)), position, rotation) as GameObject;
         go.GetComponent<DayMoney>().gold = 10;
         go.GetComponent<DayMoney>().money = 2500;
@@ -297,7 +297,7 @@ public class EveryDay : MonoBehaviour
     void Day_11()
     {
         Vector3 position = new Vector3(394.5f, 222, 0f);
-        Quaternion rotation = new Quaternion(0f, 0f, 0f, 0f);
+        Quaternion rotation = Quaternion.identity;
         GameObject go = Instantiate(Resources.Load("UI/Garage/CanvasFreeEveryDay", typeof(GameObject)), position, rotation) as GameObject;
         go.GetComponent<DayMoney>().gold = 11;
         go.GetComponent<DayMoney>().money = 2800;
@@ -306,7 +306,7 @@ public class EveryDay : MonoBehaviour
     void Day_12()
     {
         Vector3 position = new Vector3(394.5f, 222, 0f);
-        Quaternion rotation = new Quaternion(0f, 0f, 0f, 0f);
+        Quaternion rotation = Quaternion.identity;
         GameObject go = Instantiate(Resources.Load("UI/Garage/CanvasFreeEveryDay", typeof(GameObject)), position, rotation) as GameObject;
         go.GetComponent<DayMoney>().gold = 12;
         go.GetComponent<DayMoney>().money = 3100;
@@ -315,7 +315,7 @@ public class EveryDay : MonoBehaviour
     void Day_13()
     {
         Vector3 position = new Vector3(394.5f, 222, 0f);
-        Quaternion rotation = new Quaternion(0f, 0f, 0f, 0f);
+        Quaternion rotation = Quaternion.identity;
         GameObject go = Instantiate(Resources.Load("UI/Garage/CanvasFreeEveryDay", typeof(GameObject)), position, rotation) as GameObject;
         go.GetComponent<DayMoney>().gold = 13;
         go.GetComponent<DayMoney>().money = 3400;
@@ -327,7 +327,7 @@ public class EveryDay : MonoBehaviour
     void Day_14()
     {
         Vector3 position = new Vector3(394.5f, 222, 0f);
-        Quaternion rotation = new Quaternion(0f, 0f, 0f, 0f);
+        Quaternion rotation = Quaternion.identity;
         GameObject go = Instantiate(Resources.Load("UI/Garage/CanvasFreeEveryDay", typeof(GameObject)), position, rotation) as GameObject;
         go.GetComponent<DayMoney>().gold = 14;
         go.GetComponent<DayMoney>().money = 3600;
@@ -340,7 +340,7 @@ public class EveryDay : MonoBehaviour
     void Day_15()
     {
         Vector3 position = new Vector3(394.5f, 222, 0f);
-        Quaternion rotation = new Quaternion(0f, 0f, 0f, 0f);
+        Quaternion rotation = Quaternion.identity;
         GameObject go = Instantiate(Resources.Load("UI/Garage/CanvasFreeEveryDay", typeof(GameObject)), position, rotation) as GameObject;
         go.GetComponent<DayMoney>().gold = 14;
         go.GetComponent<DayMoney>().money = 3600;
@@ -349,7 +349,7 @@ public class EveryDay : MonoBehaviour
     void Day_16()
     {
         Vector3 position = new Vector3(394.5f, 222, 0f);
-        Quaternion rotation = new Quaternion(0f, 0f, 0f, 0f);
+        Quaternion rotation = Quaternion.identity;
         GameObject go = Instantiate(Resources.Load("UI/Garage/CanvasFreeEveryDay", typeof(GameObject)), position, rotation) as GameObject;
         go.GetComponent<DayMoney>().gold = 14;
         go.GetComponent<DayMoney>().money = 3600;
@@ -358,7 +358,7 @@ public class EveryDay : MonoBehaviour
     void Day_17()
     {
         Vector3 position = new Vector3(394.5f, 222, 0f);
-        Quaternion rotation = new Quaternion(0f, 0f, 0f, 0f);
+        Quaternion rotation = Quaternion.identity;
         GameObject go = Instantiate(Resources.Load("UI/Garage/CanvasFreeEveryDay", typeof(GameObject)), position, rotation) as GameObject;
         go.GetComponent<DayMoney>().gold = 14;
         go.GetComponent<DayMoney>().money = 3600;
@@ -367,7 +367,7 @@ public class EveryDay : MonoBehaviour
     void Day_18()
     {
         Vector3 position = new Vector3(394.5f, 222, 0f);
-        Quaternion rotation = new Quaternion(0f, 0f, 0f, 0f);
+        Quaternion rotation = Quaternion.identity;
         GameObject go = Instantiate(Resources.Load("UI/Garage/CanvasFreeEveryDay", typeof(GameObject)), position, rotation) as GameObject;
         go.GetComponent<DayMoney>().gold = 14;
         go.GetComponent<DayMoney>().money = 3600;
@@ -376,7 +376,7 @@ public class EveryDay : MonoBehaviour
     void Day_19()
     {
         Vector3 position = new Vector3(394.5f, 222, 0f);
-        Quaternion rotation = new Quaternion(0f, 0f, 0f, 0f);
+        Quaternion rotation = Quaternion.identity;
         GameObject go = Instantiate(Resources.Load("UI/Garage/CanvasFreeEveryDay", typeof(GameObject)), position, rotation) as GameObject;
         go.GetComponent<DayMoney>().gold = 14;
         go.GetComponent<DayMoney>().money = 3600;
@@ -385,7 +385,7 @@ public class EveryDay : MonoBehaviour
     void Day_20()
     {
         Vector3 position = new Vector3(394.5f, 222, 0f);
-        Quaternion rotation = new Quaternion(0f, 0f, 0f, 0f);
+        Quaternion rotation = Quaternion.identity;
         GameObject go = Instantiate(Resources.Load("UI/Garage/CanvasFreeEveryDay", typeof(GameObject)), position, rotation) as GameObject;
         go.GetComponent<DayMoney>().gold = 14;
         go.GetComponent<DayMoney>().money = 3600;
@@ -394,7 +394,7 @@ public class EveryDay : MonoBehaviour
     void Day_21()
     {
         Vector3 position = new Vector3(394.5f, 222, 0f);
-        Quaternion rotation = new Quaternion(0f, 0f, 0f, 0f);
+        Quaternion rotation = Quaternion.identity;
         GameObject go = Instantiate(Resources.Load("UI/Garage/CanvasFreeEveryDay", typeof(GameObject)), position, rotation) as GameObject;
         go.GetComponent<DayMoney>().gold = 14;
         go.GetComponent<DayMoney>().money = 3600;
@@ -403,7 +403,7 @@ public class EveryDay : MonoBehaviour
     void Day_22()
     {
         Vector3 position = new Vector3(394.5f, 222, 0f);
-        Quaternion rotation = new Quaternion(0f, 0f, 0f, 0f);
+        Quaternion rotation = Quaternion.identity;
         GameObject go = Instantiate(Resources.Load("UI/Garage/CanvasFreeEveryDay", typeof(GameObject)), position, rotation) as GameObject;
         go.GetComponent<DayMoney>().gold = 14;
         go.GetComponent<DayMoney>().money = 3600;
@@ -412,7 +412,7 @@ public class EveryDay : MonoBehaviour
     void Day_23()
     {
         Vector3 position = new Vector3(394.5f, 222, 0f);
-        Quaternion rotation = new Quaternion(0f, 0f, 0f, 0f);
+        Quaternion rotation = Quaternion.identity;
         GameObject go = Instantiate(Resources.Load("UI/Garage/CanvasFreeEveryDay", typeof(GameObject)), position, rotation) as GameObject;
         go.GetComponent<DayMoney>().gold = 14;
         go.GetComponent<DayMoney>().money = 3600;
@@ -421,7 +421,7 @@ public class EveryDay : MonoBehaviour
     void Day_24()
     {
         Vector3 position = new Vector3(394.5f, 222, 0f);
-        Quaternion rotation = new Quaternion(0f, 0f, 0f, 0f);
+        Quaternion rotation = Quaternion.identity;
         GameObject go = Instantiate(Resources.Load("UI/Garage/CanvasFreeEveryDay", typeof(GameObject)), position, rotation) as GameObject;
         go.GetComponent<DayMoney>().gold = 14;
         go.GetComponent<DayMoney>().money = 3600;

@@ -66,15 +66,14 @@ public class FreeGold : MonoBehaviour, IRewardedVideoAdListener
     public void onRewardedVideoClosed()
     {
         Debug.Log("Video closed");
-        Debug.Log("finish ремонт авто");
-        // The reward panel opens on close; the finished callback below does nothing.
-        FinishVideo();
     }
 
     // Called when an rewarded video is finished (return an amount and a name of reward)
     public void onRewardedVideoFinished(int amount, string name)
     {
-
+        Debug.Log("finish ремонт авто");
+        // The reward panel opens only when the video plays to its end, not on close.
+        FinishVideo();
     }
 
 
@@ -134,7 +133,7 @@ public class FreeGold : MonoBehaviour, IRewardedVideoAdListener
         Analytics.CustomEvent("open panel free money", new Dictionary<string, object>());
         Debug.Log("android Uptime " + androidUptime + " video timer " + videoTimer);
         // Both this check and the one in Update use 1200 seconds, a twenty minute cooldown counted
-        // from the last closed video. Change them together.
+        // from the last video watched to its end. Change them together.
         if (androidUptime > videoTimer + 1200)
         {
             panelTime.SetActive(false);
@@ -187,6 +186,7 @@ public class FreeGold : MonoBehaviour, IRewardedVideoAdListener
         // elapsedRealtime counts milliseconds since boot, including sleep. Scaling by 0.001 and
         // rounding gives whole seconds, the unit videoTimer is stored in.
         androidUptime = Mathf.RoundToInt(clazz.CallStatic<long>("elapsedRealtime") * 0.001f);
+        clazz.Dispose();
 
 
         // These are the seconds left on the cooldown. For example, videoTimer 500 and uptime 1000
@@ -228,7 +228,7 @@ public class FreeGold : MonoBehaviour, IRewardedVideoAdListener
     {
 
         panelRandom.SetActive(true);
-        // This starts a new cooldown from the moment the video closes. IconVideoFree gets the same
+        // This starts a new cooldown from the moment the video ends. IconVideoFree gets the same
         // time so both countdowns stay in step.
         videoTimer = androidUptime;
         IconVideoFree.timeIcon = androidUptime;

@@ -57,10 +57,12 @@ public class KeyCrash : MonoBehaviour {
             AndroidTimes(); 
         }
 		
-		// The first start in this run waits 2 seconds before reading the slot; later starts read
-		// it at once and restart the current slot's refill timer.
+		// The first start in this run reads the slot at once, so the refill below skips it, but
+		// waits 2 seconds before updating the bar; later starts update at once and restart the
+		// current slot's refill timer.
 		if(slotStart == 0)
 		{
+			currentSlot = PlayerPrefs.GetInt ("CurrentSlot");
 			Invoke ("UpdateKey",2);
 			slotStart = 1;
 		}
@@ -76,7 +78,7 @@ public class KeyCrash : MonoBehaviour {
 		{
 			Resources.UnloadUnusedAssets ();
 			Vector3 newPos = new Vector3(394.5f, 222f, 0);		
-			Quaternion rot  = new Quaternion(0, 0, 0, 0);
+			Quaternion rot  = Quaternion.identity;
 			GameObject canvasUps = Instantiate(Resources.Load("UI/Garage/CanvasUps", typeof(GameObject)), newPos, rot) as GameObject;
 			PlayerPrefs.SetInt ("UptimeRepairSlot_1", androidUptime);
 			PlayerPrefs.SetInt ("UptimeRepairSlot_2", androidUptime);
@@ -292,6 +294,7 @@ public class KeyCrash : MonoBehaviour {
         // elapsedRealtime is in milliseconds and keeps counting during deep sleep; it is converted
         // to whole seconds here.
         androidUptime = Mathf.RoundToInt(clockObject.CallStatic<long>("elapsedRealtime") * 0.001f);
+        clockObject.Dispose();
     }
 
 

@@ -73,7 +73,8 @@ public class ServerDataQuest : MonoBehaviour {
 
     /// <summary>
     /// Fetches hour, minute and second as three requests in order, then repeats while the panel is
-    /// open, so each cycle takes at least 0.6 s plus three round trips.
+    /// open, so each cycle takes at least 0.6 s plus three round trips. A failed reply reads as 0
+    /// and the loop goes on.
     /// </summary>
     IEnumerator timeActionsUp()
     {
@@ -81,15 +82,15 @@ public class ServerDataQuest : MonoBehaviour {
 
         WWW wwwHour = new WWW(urlHour);
         yield return (wwwHour);
-        hour = int.Parse(wwwHour.text.Trim());
+        int.TryParse(wwwHour.text.Trim(), out hour);
         
         WWW wwwMin = new WWW(urlMin);
         yield return (wwwMin);
-        min = int.Parse(wwwMin.text.Trim());
+        int.TryParse(wwwMin.text.Trim(), out min);
 
         WWW wwwSec = new WWW(urlSec);
         yield return (wwwSec);
-        sec = int.Parse(wwwSec.text.Trim());
+        int.TryParse(wwwSec.text.Trim(), out sec);
 
         // Parts are not zero-padded, for example 5:3:9.
         time.text = hour + ":" + min + ":" + sec.ToString();

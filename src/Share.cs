@@ -57,6 +57,7 @@ public class Share : MonoBehaviour
 		screenTexture.Apply();
 		// encode texture into PNG
 		byte[] dataToSave = screenTexture.EncodeToPNG();
+		Destroy(screenTexture);
 
 		// The name has one-second resolution, so two captures in the same second write to the same
 		// file.
@@ -77,7 +78,7 @@ public class Share : MonoBehaviour
 			AndroidJavaClass uriClass = new AndroidJavaClass("android.net.Uri");
 			AndroidJavaObject uriObject = uriClass.CallStatic<AndroidJavaObject>("parse","file://"+destination); 
 			intentObject.Call<AndroidJavaObject>("putExtra", intentClass.GetStatic<string>("EXTRA_STREAM"), uriObject);   
-			intentObject.Call<AndroidJavaObject>("setType", "image/jpeg"); 
+			intentObject.Call<AndroidJavaObject>("setType", "image/png"); 
 
 			AndroidJavaClass unity = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
 			AndroidJavaObject currentActivity = unity.GetStatic<AndroidJavaObject>("currentActivity");

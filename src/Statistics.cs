@@ -43,16 +43,15 @@ public class Statistics : MonoBehaviour {
 	{
 		// Sum of the four finishing places, as float so each division below gives a fraction, e.g.
 		// 3 firsts out of 12 races fills 0.25.
-		float all = PlayerPrefs.GetInt ("StatisticPositionFirst") +
+		float all = Mathf.Max (1, PlayerPrefs.GetInt ("StatisticPositionFirst") +
 	
 			PlayerPrefs.GetInt ("StatisticPositionSecond") + 
 
 			PlayerPrefs.GetInt ("StatisticPositionThird") + 
 			        
-			PlayerPrefs.GetInt ("StatisticPositionFourth");
+			PlayerPrefs.GetInt ("StatisticPositionFourth"));
 
-		// When no places are saved the sum is zero and each division yields NaN rather than
-		// throwing, since the operands are float.
+		// When no places are saved the sum counts as 1, so each bar fills 0 instead of NaN.
 		positionImg [0].fillAmount = PlayerPrefs.GetInt ("StatisticPositionFirst") / all;
 		positionImg [1].fillAmount = PlayerPrefs.GetInt ("StatisticPositionSecond") / all;
 		positionImg [2].fillAmount = PlayerPrefs.GetInt ("StatisticPositionThird") / all;
@@ -73,7 +72,7 @@ public class Statistics : MonoBehaviour {
 	{
 		// Same share scheme for crashes against blown engines: 1 crash and 3 blown engines fill
 		// 0.25 and 0.75.
-		float all = PlayerPrefs.GetInt ("StatisticCrash") + PlayerPrefs.GetInt ("StatisticBlownEngine");
+		float all = Mathf.Max (1, PlayerPrefs.GetInt ("StatisticCrash") + PlayerPrefs.GetInt ("StatisticBlownEngine"));
 
 		crashImg.fillAmount = PlayerPrefs.GetInt ("StatisticCrash") / all;
 		engineBlownImg.fillAmount = PlayerPrefs.GetInt ("StatisticBlownEngine") / all;
@@ -91,7 +90,7 @@ public class Statistics : MonoBehaviour {
 	{
 		// Ideal and bad shifts split one total, so the two bar fills add up to 1 whenever any
 		// shift is saved.
-		float all = PlayerPrefs.GetInt ("StatisticIdealShifting") + PlayerPrefs.GetInt ("StatisticBadShifting");
+		float all = Mathf.Max (1, PlayerPrefs.GetInt ("StatisticIdealShifting") + PlayerPrefs.GetInt ("StatisticBadShifting"));
 
 		idealImg.fillAmount = PlayerPrefs.GetInt ("StatisticIdealShifting") / all;
 		badImg.fillAmount = PlayerPrefs.GetInt ("StatisticBadShifting") / all;

@@ -72,7 +72,7 @@ public class TimerAction : MonoBehaviour {
                 {
 
                     Vector3 position = new Vector3(394.5f, 222f, 0);
-                    Quaternion rotation = new Quaternion(0f, 0f, 0f, 0);
+                    Quaternion rotation = Quaternion.identity;
                     GameObject mob = Instantiate((GameObject)Resources.Load("UI/Garage/" + "CanvasSpecialOffer", typeof(GameObject)), position, rotation) as GameObject;
                     PlayerPrefs.SetInt("ActionSalePanel", 1);
                 }

@@ -57,17 +57,17 @@ public class VideoGarageManager : MonoBehaviour, IRewardedVideoAdListener
     }
 
     /// <summary>
-    /// The reward is granted on close; onRewardedVideoFinished does nothing.
+    /// The reward is granted only when the video plays to its end, not on close.
     /// </summary>
     public void onRewardedVideoClosed()
     {
         Debug.Log("Video closed");
-        Debug.Log("finish ремонт авто");
-        FinishVideo();
     }
 
     public void onRewardedVideoFinished(int amount, string name)
     {
+        Debug.Log("finish ремонт авто");
+        FinishVideo();
     }
 
     public void OpenPanel()
@@ -162,6 +162,7 @@ public class VideoGarageManager : MonoBehaviour, IRewardedVideoAdListener
             // gives whole seconds.
             AndroidJavaObject foo = new AndroidJavaObject("android.os.SystemClock");
             androidUptime = Mathf.RoundToInt((float)foo.CallStatic<long>("elapsedRealtime") * 0.001f);
+            foo.Dispose();
 
 
             

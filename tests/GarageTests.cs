@@ -51,20 +51,24 @@ public class GarageTests
         string printed = p.Run("tap Share.Photo", "wait 0.1");
         string file = printed.Substring(printed.IndexOf("file://") + 7).Split(',')[0];
         Assert.True(File.Exists(file));
-        Assert.Contains("setType image/jpeg", printed);
+        Assert.Contains("setType image/png", printed);
         Assert.Contains("[Canvas/Share/butPhotoVinil] shown", printed);
     }
 
     [Fact]
     public void StatisticsShowCountsAndShares()
     {
+        // A new player's bars stand empty.
+        new Play().Start();
+        Statistics s = Play.Find<Statistics>();
+        Assert.Equal(new[] { 0f, 0f, 0f }, new[] { s.positionImg[0].fillAmount, s.crashImg.fillAmount, s.idealImg.fillAmount });
         Play p = new Play();
         PlayerPrefs.SetInt("StatisticAllRace", 12);
         PlayerPrefs.SetInt("StatisticPositionFirst", 3);
         PlayerPrefs.SetInt("StatisticPositionSecond", 9);
         PlayerPrefs.SetInt("StatisticDrift", 450);
         p.Start();
-        Statistics s = Play.Find<Statistics>();
+        s = Play.Find<Statistics>();
         Assert.Equal("12", s.allRace.text);
         Assert.Equal(0.25f, s.positionImg[0].fillAmount);
         Assert.Equal("450 rp", s.drift.text);
@@ -86,6 +90,9 @@ public class GarageTests
     {
         FreeGold.videoTimer = -1200;
         Play p = new Play().Start();
+        // A video closed before its end opens no wheel.
+        Play.Find<FreeGold>().onRewardedVideoClosed();
+        Assert.False(Play.Find<FreeGold>().panelRandom.activeSelf);
         // After the garage's repair video, the free-gold video still pays the wheel.
         string printed = p.Run("wait 2.1", "tap VideoRepair:VideoGarageManager.PlayVideo", "tap FreeGold.Video", "tap PrizeWheel.Tap");
         Assert.Contains("> ad shown: rewarded video", printed);
@@ -123,7 +130,7 @@ public class GarageTests
         Play p = new Play().Start();
         string printed = p.Run("wait 1.1");
         Assert.Equal(1, PlayerPrefs.GetInt("DayStart"));
-        Assert.Equal(DateTime.Now.DayOfYear, ZPlayerPrefs.GetInt("TimeDayAward"));
+        Assert.Equal(ServerTests.Today, ZPlayerPrefs.GetInt("TimeDayAward"));
         Assert.DoesNotContain("CanvasFreeEveryDay", printed);
     }
 
@@ -134,7 +141,7 @@ public class GarageTests
         ZPlayerPrefs.SetInt("AndroidTimeAward", Uptime() - 10801);
         PlayerPrefs.SetInt("DayStart", 2);
         PlayerPrefs.SetInt("Day", day);
-        ZPlayerPrefs.SetInt("TimeDayAward", DateTime.Now.DayOfYear - daysAgo);
+        ZPlayerPrefs.SetInt("TimeDayAward", ServerTests.Today - daysAgo);
         return p.Start().Run("wait 1.1");
     }
 
@@ -147,7 +154,8 @@ public class GarageTests
     [Fact]
     public void TwoMissedDaysRestartTheStreak()
     {
-        Claimed(5, 2);
+        // Last claimed on 30 December of last year.
+        Claimed(5, DateTime.Now.DayOfYear + 1);
         Assert.Equal(0, PlayerPrefs.GetInt("Day"));
         Assert.Equal(0, PlayerPrefs.GetInt("DayStart"));
     }
@@ -189,6 +197,8 @@ public class GarageTests
         for (int slot = 1; slot <= 5; slot++)
             PlayerPrefs.SetInt("UptimeRepairSlot_" + slot, Uptime() - 1300);
         p.Start().Run("wait 0.2");
+        // A repair video closed before its end adds no bar.
+        Play.Find<VideoGarageManager>().onRewardedVideoClosed();
         Assert.Equal(2, PlayerPrefs.GetInt("KeyBar_slot_1"));
         Assert.Equal(7, PlayerPrefs.GetInt("KeyBar_slot_2"));
         Assert.Equal(4, PlayerPrefs.GetInt("KeyBar_slot_4"));
@@ -205,7 +215,7 @@ public class GarageTests
     public void X2RepairBonusRefillsEveryFiveMinutes()
     {
         Play p = new Play();
-        KeyCrash.slotStart = 1;
+        KeyCrash.slotStart = 0;
         PlayerPrefs.SetInt("CurrentSlot", 1);
         PlayerPrefs.SetInt("KeyBar_slot_2", 5);
         ZPlayerPrefs.SetInt("x2Repair", 1);
@@ -215,5 +225,7 @@ public class GarageTests
         new GameObject("Car").tag = "Player";
         p.Run("wait 1");
         Assert.Equal(6, PlayerPrefs.GetInt("KeyBar_slot_2"));
+        // On the run's first start too, the selected slot gets no bar.
+        Assert.Equal(0, PlayerPrefs.GetInt("KeyBar_slot_1"));
     }
 }

@@ -64,6 +64,8 @@ namespace UnityEngine
         /// <summary>Calls the method of that name (private too) after time seconds of scaled time.</summary>
         public void Invoke(string methodName, float time) { EngineHost.Invoke(this, methodName, time); }
 
+        public bool IsInvoking(string methodName) { return EngineHost.IsInvoking(this, methodName); }
+
         public static void print(object message) { Console.Error.WriteLine(message); }
     }
 

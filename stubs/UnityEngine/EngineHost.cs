@@ -472,6 +472,11 @@ namespace UnityEngine
             invokes.Add(new Delayed { owner = mb, method = m, at = Time.time + delay });
         }
 
+        internal static bool IsInvoking(MonoBehaviour mb, string name)
+        {
+            return invokes.Any(d => d.owner == mb && d.method.Name == name);
+        }
+
         internal static Coroutine StartCoroutine(MonoBehaviour mb, IEnumerator routine)
         {
             Routine r = new Routine { owner = mb, handle = new Coroutine() };

@@ -162,6 +162,8 @@ namespace UnityEngine
 
         public static float Floor(float f) { return (float)Math.Floor(f); }
 
+        public static int Max(int a, int b) { return a > b ? a : b; }
+
         public static float Clamp(float value, float min, float max)
         {
             if (value < min) value = min;

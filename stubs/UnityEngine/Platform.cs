@@ -140,7 +140,7 @@ namespace UnityEngine
     }
 
     // The device's Java side: the clock since boot and the share intent.
-    public class AndroidJavaObject
+    public class AndroidJavaObject : IDisposable
     {
         readonly string className;
         readonly string value;
@@ -194,6 +194,9 @@ namespace UnityEngine
         Exception NoSuch(string member) { return new InvalidOperationException("java.lang.NoSuchMethodError: " + className + "." + member); }
 
         public override string ToString() { return calls.Count > 0 ? string.Join(", ", calls) : value; }
+
+        // No Java reference is held, so there is nothing to release.
+        public void Dispose() { }
     }
 
     public class AndroidJavaClass : AndroidJavaObject
