@@ -163,7 +163,10 @@ namespace UnityEngine
         public static float Floor(float f) { return (float)Math.Floor(f); }
 
         public static float Atan2(float y, float x) { return (float)Math.Atan2(y, x); }
+
         public static int Min(int a, int b) { return a < b ? a : b; }
+
+        public static int Max(int a, int b) { return a > b ? a : b; }
 
         public static float Clamp(float value, float min, float max)
         {
