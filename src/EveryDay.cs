@@ -15,10 +15,14 @@ public class EveryDay : MonoBehaviour
     }
     void Comprasion()
     {
-        // Days since 1 January 1970, so the count goes on across the new year. Every "new day"
+        // DayOfYear runs from 1 to 366, so the parse gives back the same integer. Every "new day"
         // test below compares this number with the stored TimeDayAward.
-        string day = (System.DateTime.Now.Date - new System.DateTime(1970, 1, 1)).Days.ToString();
+        string day = System.DateTime.Now.DayOfYear.ToString();
         int dayYear = int.Parse(day);
+        // A stored day later in the year than today was stored last year, so today counts on from
+        // it across the new year.
+        if (dayYear < ZPlayerPrefs.GetInt("TimeDayAward"))
+            dayYear += System.DateTime.IsLeapYear(System.DateTime.Now.Year - 1) ? 366 : 365;
 
         // A missing key reads as 0, so a fresh install takes this branch. It stores today and the
         // current uptime as the baseline for the first reward. DayStart is kept in plain
@@ -30,7 +34,7 @@ public class EveryDay : MonoBehaviour
             PlayerPrefs.SetInt("DayStart", 1);
         }
         
-        // This runs once per streak start. It needs a later day and more than 10800
+        // This runs once per streak start. It needs a later day of year and more than 10800
         // seconds (three hours) of uptime past the baseline. It then sets the streak to 1 and
         // moves DayStart to 2, so this block is skipped until a reset puts DayStart back to 0.
         if (PlayerPrefs.GetInt("DayStart") == 1 && dayYear > ZPlayerPrefs.GetInt("TimeDayAward") && KeyCrash.androidUptime > ZPlayerPrefs.GetInt("AndroidTimeAward") + 10800)
@@ -170,13 +174,13 @@ public class EveryDay : MonoBehaviour
 
     }
     /// <summary>
-    /// This records today's day count and the current uptime as the new baseline. After it runs,
-    /// Comprasion shows no panel until the day count is higher and uptime has grown by more than
+    /// This records today's day of year and the current uptime as the new baseline. After it runs,
+    /// Comprasion shows no panel until the day of year is higher and uptime has grown by more than
     /// 10800 seconds, or has reset through a restart.
     /// </summary>
     public static void SetTime()
     {
-        string day = (System.DateTime.Now.Date - new System.DateTime(1970, 1, 1)).Days.ToString();
+        string day = System.DateTime.Now.DayOfYear.ToString();
         int dayYear = int.Parse(day);
         ZPlayerPrefs.SetInt("TimeDayAward", dayYear);
         ZPlayerPrefs.SetInt("AndroidTimeAward", KeyCrash.androidUptime);

@@ -130,7 +130,7 @@ public class GarageTests
         Play p = new Play().Start();
         string printed = p.Run("wait 1.1");
         Assert.Equal(1, PlayerPrefs.GetInt("DayStart"));
-        Assert.Equal(ServerTests.Today, ZPlayerPrefs.GetInt("TimeDayAward"));
+        Assert.Equal(DateTime.Now.DayOfYear, ZPlayerPrefs.GetInt("TimeDayAward"));
         Assert.DoesNotContain("CanvasFreeEveryDay", printed);
     }
 
@@ -141,7 +141,7 @@ public class GarageTests
         ZPlayerPrefs.SetInt("AndroidTimeAward", Uptime() - 10801);
         PlayerPrefs.SetInt("DayStart", 2);
         PlayerPrefs.SetInt("Day", day);
-        ZPlayerPrefs.SetInt("TimeDayAward", ServerTests.Today - daysAgo);
+        ZPlayerPrefs.SetInt("TimeDayAward", DateTime.Now.AddDays(-daysAgo).DayOfYear);
         return p.Start().Run("wait 1.1");
     }
 

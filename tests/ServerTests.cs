@@ -12,7 +12,7 @@ public class ServerTests : IDisposable
     readonly string proxy = Environment.GetEnvironmentVariable("http_proxy");
     WebApplication server;
 
-    internal static int Today { get { return (DateTime.Now.Date - new DateTime(1970, 1, 1)).Days; } }
+    static int Today { get { return (DateTime.Now.Date - new DateTime(1970, 1, 1)).Days; } }
 
     Play Online(string dataDir = null)
     {
